@@ -1,0 +1,475 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+namespace lantatro
+{
+public class TCategory : IEquatable<TCategory>, IComparable<TCategory>
+{
+    public List<TWare> wareItems;
+    public TreeNode NodeCategory;
+    private BindingSource wares = new BindingSource();
+    private int id = -1;
+    private string name;
+
+    public int Id { get => id; set => id = value; }
+    public string Name { get => name; set => name = value; }
+
+    public TCategory()
+    {
+        wareItems = new List<TWare>();
+        wares.DataSource = wareItems;
+    }
+
+    public Control Binding
+    {
+        set
+        {
+            if (value == null)
+                return;
+            // Any control that is not a ComboBox becomes null here and fails on the next line, so
+            // only combo boxes should be assigned.
+            ComboBox c = value as ComboBox;
+            c.Items.Clear();
+            foreach (object o in wares)
+            {
+                // Only items whose Active is true are listed; inactive items stay in the category
+                // but never appear in the combo box.
+                if ((o as TWare).Active == true)
+                    c.Items.Add(o);
+            }
+            c.DisplayMember = "Name";
+        }
+    }
+
+    public override bool Equals(Object _obj)
+    {
+        if (_obj == null) return false;
+        TCategory c = _obj as TCategory;
+        if (c == null) return false;
+        else return Equals(c);
+    }
+    public int SortByNameAscending(string name1, string name2)
+    {
+        return name1.CompareTo(name2);
+    }
+    public int CompareTo(TCategory compare)
+    {
+        // A null value means that this object is greater.
+        if (compare == null)
+            return 1;
+        else
+            return name.CompareTo(compare.name);
+    }
+    /// <summary>
+    /// The hash is the id, but equality compares names, so two categories with the same name and
+    /// different ids are equal yet hash differently; both are -1 until an id is set.
+    /// </summary>
+    public override int GetHashCode()
+    {
+        return id;
+    }
+    public bool Equals(TCategory other)
+    {
+        if (other == null) return false;
+        // Equality is by name only, so name must be set before comparing, or this throws.
+        return (name.Equals(other.name));
+    }
+
+    public void AddWare(TWare _ware)
+    {
+        _ware.Category = this;
+        wares.Add(_ware);
+        // wares wraps wareItems, so the item added through wares is already in wareItems; sorting
+        // wareItems orders it by TWare's own comparison before the tree node is created.
+        wareItems.Sort();
+        // NodeCategory must be set before any item is added, otherwise this line has no node to
+        // add to; the new node is appended at the end of the category's children, not sorted.
+        _ware.NodeWare = NodeCategory.Nodes.Add(_ware.Name);
+        _ware.NodeWare.Tag = _ware;
+    }
+    public void RemoveWare(TWare _ware)
+    {
+        // NodeWare is removed before Category is cleared, so the item must have been added through
+        // AddWare first, or NodeWare is null here.
+        _ware.NodeWare.Remove();
+        _ware.Category = null;
+        wares.Remove(_ware);
+    }
+    public TWare GetWare(int _id)
+    {
+        foreach (TWare ws in wares)
+            if (ws.Id == _id)
+                return ws;
+        return null;
+    }
+}
+
+public class TClient : IEquatable<TClient>, IComparable<TClient>
+{
+    private int id = -1;
+    private string firstName = "";
+    private string lastName = "";
+    private string birthdate = "";
+    private string mobile = "";
+    private string landline = "";
+    private string email = "";
+    private string street = "";
+    private string place = "";
+    private bool whatsapp = false;
+    private bool newsletter = false;
+    private string description = "";
+    private Image image;
+
+    public TreeNode NodeClient;
+
+    public int Id { get => id; set => id = value; }
+    /// <summary>
+    /// A changed name reloads the photo, since the photo file name is built from the last and first
+    /// name.
+    /// </summary>
+    public string FirstName { get => firstName; set { if (firstName != value) { firstName = value; UpdateImage(); } } }
+    public string LastName { get => lastName; set { if (lastName != value) { lastName = value; UpdateImage(); } } }
+    public string FullName
+    {
+        get
+        {
+            string tmp = "";
+            // Gives "Last, First" when both are set, the single name when only one is set, and an
+            // empty string when both are empty.
+            if (lastName != "" && firstName != "") tmp = lastName + ", " + firstName;
+            else if (lastName == "" && firstName != "") tmp = firstName;
+            else if (lastName != "" && firstName == "") tmp = lastName;
+            return tmp;
+        }
+    }
+    public string Birthdate { get => birthdate; set => birthdate = value; }
+    public string Mobile { get => mobile; set => mobile = value; }
+    public string Landline { get => landline; set => landline = value; }
+    public string Email { get => email; set => email = value; }
+    public string Street { get => street; set => street = value; }
+    public string Place { get => place; set => place = value; }
+    public bool Whatsapp { get => whatsapp; set => whatsapp = value; }
+    public bool Newsletter { get => newsletter; set => newsletter = value; }
+    public string Description { get => description; set => description = value; }
+    /// <summary>
+    /// The photo is looked up lazily on first read and stays null when no matching file exists.
+    /// </summary>
+    public Image Image { get { if (image == null) UpdateImage(); return image; } }
+
+    public override bool Equals(Object _obj)
+    {
+        if (_obj == null) return false;
+        TClient c = _obj as TClient;
+        if (c == null) return false;
+        else return Equals(c);
+    }
+    public int SortByNameAscending(string name1, string name2)
+    {
+        return name1.CompareTo(name2);
+    }
+    public int CompareTo(TClient compare)
+    {
+        // A null value means that this object is greater.
+        if (compare == null)
+            return 1;
+        else
+            return FullName.CompareTo(compare.FullName);
+    }
+    /// <summary>
+    /// As with categories, the hash uses the id while equality uses FullName, so hashed collections
+    /// can treat equal clients as distinct.
+    /// </summary>
+    public override int GetHashCode()
+    {
+        return id;
+    }
+    public bool Equals(TClient other)
+    {
+        if (other == null) return false;
+        return (FullName.Equals(other.FullName));
+    }
+
+    private void UpdateImage()
+    {
+        // The file name is "<last>_<first>" in the Kontakte folder under the startup path; when
+        // both a .png and a .jpg exist, the .jpg is checked second and wins.
+        if (File.Exists(Application.StartupPath + @"Kontakte\" + lastName + "_" + firstName + ".png"))
+            image = Image.FromFile(Application.StartupPath + @"Kontakte\" + lastName + "_" + firstName + ".png");
+        if (File.Exists(Application.StartupPath + @"Kontakte\" + lastName + "_" + firstName + ".jpg"))
+            image = Image.FromFile(Application.StartupPath + @"Kontakte\" + lastName + "_" + firstName + ".jpg");
+    }
+}
+public class TClients
+{
+    private BindingSource bsClients = new BindingSource();
+    private List<TClient> clients;
+    private bool sortAscending = true;
+    private DataGridViewColumn sortColumn;
+    public int LastClientID = -1;
+
+    private TDaten Daten;
+    private F_LANTATRO Main;
+
+    public TClients(TDaten _daten, F_LANTATRO _form)
+    {
+        Daten = _daten;
+        Main = _form;
+        clients = new List<TClient>();
+        bsClients.DataSource = clients;
+        // The initial sort column is the grid's first column, so the grid must already have
+        // columns when this object is created.
+        sortColumn = Main.panClients.dgvClients.Columns[0];
+    }
+
+    public Control Binding
+    {
+        set
+        {
+            // Columns keep their designer order; each is bound by its Name, and a column whose
+            // name is not listed gets no DataPropertyName.
+            if (value != null && value is DataGridView)
+            {
+                (value as DataGridView).AutoGenerateColumns = false;
+                (value as DataGridView).DataSource = bsClients;
+                foreach (DataGridViewColumn dc in (value as DataGridView).Columns)
+                {
+                    // Programmatic mode leaves sorting to Sort, which is driven by header clicks.
+                    dc.SortMode = DataGridViewColumnSortMode.Programmatic;
+                    dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+                    switch (dc.Name)
+                    {
+                        case "colId":
+                            dc.DataPropertyName = "Id";
+                            dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                            break;
+                        case "colClient":
+                            dc.DataPropertyName = "FullName";
+                            break;
+                        case "colBirthdate":
+                            dc.DataPropertyName = "Birthdate";
+                            break;
+                        case "colMobile":
+                            dc.DataPropertyName = "Mobile";
+                            break;
+                        case "colLandline":
+                            dc.DataPropertyName = "Landline";
+                            break;
+                        case "colEmail":
+                            dc.DataPropertyName = "Email";
+                            break;
+                        case "colStreet":
+                            dc.DataPropertyName = "Street";
+                            break;
+                        case "colPlace":
+                            dc.DataPropertyName = "Place";
+                            break;
+                        case "colWhatsapp":
+                            dc.DataPropertyName = "Whatsapp";
+                            dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                            break;
+                        case "colNewsletter":
+                            dc.DataPropertyName = "Newsletter";
+                            dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                            break;
+                        case "colDescription":
+                            dc.DataPropertyName = "Description";
+                            break;
+                    }
+                }
+            }
+        }
+    }
+
+    public int Count { get { if (clients == null) { return 0; } else { return clients.Count; } } }
+
+    internal void Sort(DataGridViewColumn column)
+    {
+        if (column != null)
+        {
+            // Clicking the current sort column flips the direction; clicking another column keeps
+            // the current direction and moves the glyph there.
+            if (sortColumn == column)
+                sortAscending = !sortAscending;
+            sortColumn = column;
+        }
+        // A null column re-sorts by the stored column and direction, which restores the order
+        // after the list changes.
+        if (sortAscending)
+        {
+            switch (sortColumn.Name)
+            {
+                case "colId":
+                    // The data source becomes a new ordered sequence over the same client objects,
+                    // so later changes to clients show only after the next sort or a reset.
+                    bsClients.DataSource = clients.OrderBy(c => c.Id);
+                    break;
+                case "colClient":
+                    bsClients.DataSource = clients.OrderBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    break;
+                case "colBirthdate":
+                    bsClients.DataSource = clients.OrderBy(c => c.Birthdate).ThenBy(c => c.FullName);
+                    break;
+                case "colMobile":
+                    bsClients.DataSource = clients.OrderBy(c => c.Mobile).ThenBy(sale => sale.FullName).ThenBy(c => c.Birthdate);
+                    break;
+                case "colLandline":
+                    bsClients.DataSource = clients.OrderBy(c => c.Landline).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    break;
+                case "colEmail":
+                    bsClients.DataSource = clients.OrderBy(c => c.Email).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    break;
+                case "colStreet":
+                    bsClients.DataSource = clients.OrderBy(c => c.Street).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    break;
+                case "colPlace":
+                    bsClients.DataSource = clients.OrderBy(c => c.Place).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    break;
+                case "colWhatsapp":
+                    bsClients.DataSource = clients.OrderBy(c => c.Whatsapp).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    break;
+                case "colNewsletter":
+                    bsClients.DataSource = clients.OrderBy(c => c.Newsletter).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    break;
+                case "colDescription":
+                    bsClients.DataSource = clients.OrderBy(c => c.Description).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    break;
+            }
+            sortColumn.HeaderCell.SortGlyphDirection = SortOrder.Ascending;
+        }
+        else
+        {
+            switch (sortColumn.Name)
+            {
+                case "colId":
+                    bsClients.DataSource = clients.OrderByDescending(c => c.Id);
+                    break;
+                case "colClient":
+                    // In descending order only the main key is reversed; ties are still broken
+                    // ascending by the later keys.
+                    bsClients.DataSource = clients.OrderByDescending(c => c.FullName).ThenBy(c => c.Birthdate);
+                    break;
+                case "colBirthdate":
+                    bsClients.DataSource = clients.OrderByDescending(c => c.Birthdate).ThenBy(c => c.FullName);
+                    break;
+                case "colMobile":
+                    bsClients.DataSource = clients.OrderByDescending(c => c.Mobile).ThenBy(sale => sale.FullName).ThenBy(c => c.Birthdate);
+                    break;
+                case "colLandline":
+                    bsClients.DataSource = clients.OrderByDescending(c => c.Landline).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    break;
+                case "colEmail":
+                    bsClients.DataSource = clients.OrderByDescending(c => c.Email).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    break;
+                case "colStreet":
+                    bsClients.DataSource = clients.OrderByDescending(c => c.Street).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    break;
+                case "colPlace":
+                    bsClients.DataSource = clients.OrderByDescending(c => c.Place).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    break;
+                case "colWhatsapp":
+                    bsClients.DataSource = clients.OrderByDescending(c => c.Whatsapp).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    break;
+                case "colNewsletter":
+                    bsClients.DataSource = clients.OrderByDescending(c => c.Newsletter).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    break;
+                case "colDescription":
+                    bsClients.DataSource = clients.OrderByDescending(c => c.Description).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    break;
+            }
+            sortColumn.HeaderCell.SortGlyphDirection = SortOrder.Descending;
+        }
+    }
+
+    public void Add(TClient _client, bool updateTree)
+    {
+        // A client with id -1 gets the next number after LastClientID; clients with their own id
+        // leave the counter alone, so LastClientID must be set to the highest loaded id before new
+        // clients are added.
+        if (_client.Id == -1)
+        {
+            LastClientID++;
+            _client.Id = LastClientID;
+        }
+        clients.Add(_client);
+        // Passing false allows bulk loading: nodes are still added, but sorting, the grid refresh
+        // and the tree sort happen only on a call with true.
+        if (updateTree == true)
+        { Main.panClient.tvClients.BeginUpdate(); }
+        _client.NodeClient = Main.panClient.tvClients.Nodes.Add(_client.FullName);
+        _client.NodeClient.Tag = _client;
+        if (updateTree == true)
+        {
+            clients.Sort();
+            // The grid is reset from the bound list; if Sort has replaced the data source with a
+            // sorted sequence, that sequence is what gets refreshed.
+            bsClients.ResetBindings(true);
+            Main.panClient.tvClients.Sort();
+            Main.panClient.tvClients.EndUpdate();
+        }
+    }
+    public void Remove(TClient _client)
+    {
+        // The tree node is removed, but the grid's data source is not reset here.
+        _client.NodeClient.Remove();
+        clients.Remove(_client);
+    }
+    public TClient FromId(int _id)
+    {
+        foreach (TClient c in clients)
+            if (c.Id == _id)
+                return c;
+        return null;
+    }
+    public TClient Get(int index)
+    {
+        // An index outside 0 to Count - 1 throws.
+        return clients[index];
+    }
+}
+
+public struct TFormPos
+{
+    public int Left, Top;
+    public int Width, Height;
+    public bool Maximized;
+    /// <summary>
+    /// Location and Size are each written as a getter method plus a setter overload because a
+    /// struct cannot have a method and a property with the same name.
+    /// </summary>
+    public Point Location()
+    {
+        return new Point(Left, Top);
+    }
+    public void Location(int _left, int _top)
+    {
+        Left = _left;
+        Top = _top;
+    }
+    public Size Size()
+    {
+        return new Size(Width, Height);
+    }
+    public void Size(int _width, int _height)
+    {
+        Width = _width;
+        Height = _height;
+    }
+    public Rectangle Bounds
+    {
+        get { return new Rectangle(Left, Top, Width, Height); }
+        // Maximized is not part of Bounds and must be saved separately.
+        set { Left = value.Left; Top = value.Top; Width = value.Width; Height = value.Height; }
+    }
+    public override string ToString()
+    {
+        return string.Format("X: {0}, Y: {1}, Width: {2}, Height: {3}", Left, Top, Width, Height);
+    }
+}
+
+}

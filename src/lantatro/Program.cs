@@ -1,0 +1,22 @@
+namespace lantatro
+{
+  using System;
+  using System.Windows.Forms;
+
+  static class Program
+  {
+    /// <summary>
+    ///  The main entry point for the application.
+    /// </summary>
+    [STAThread]
+    static void Main()
+    {
+      // High-DPI mode must be set before any window is created.
+      Application.SetHighDpiMode(HighDpiMode.SystemAware);
+      Application.EnableVisualStyles();
+      Application.SetCompatibleTextRenderingDefault(false);
+      // Blocks until the main window closes.
+      Application.Run(new F_LANTATRO());
+    }
+  }
+}
