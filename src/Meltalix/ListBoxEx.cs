@@ -668,7 +668,7 @@ public class ListBoxEx : ListBox
 		// Rahmen um das aktuelle Element
 		if (itemBorder != TBevelStyle.None)
 		{
-			ControlPaint.DrawBorder3D(g, new Rectangle(0, 0, e.Bounds.Width - 1, e.Bounds.Height - 1), itemBorder);
+			ControlPaint.DrawBorder3D(g, new Rectangle(0, 0, e.Bounds.Width - 1, e.Bounds.Height - 1), (Border3DStyle)itemBorder);
 		}
 
 		// Copies the finished item to the screen in one step.

@@ -229,7 +229,6 @@ namespace lantatro
             this.Controls.Add(this.splitterEx1);
             this.Controls.Add(this.panLeft);
             this.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            this.MdiChildrenMinimizedAnchorBottom = false;
             this.MinimizeBox = false;
             this.MinimumSize = new System.Drawing.Size(900, 600);
             this.Name = "DlgPrint";

@@ -74,17 +74,22 @@ namespace lantatro
             Text = "Drucke Rechnung von " + client + " vom " + date;
             btnSetPrinter.Text = printerSettings.PrinterName;
 
-            // Preview setup is delayed 1 s so the form's opening animation can finish first. Note
-            // that these assignments run on a worker thread, not the UI thread.
+            // Preview setup is delayed 1 s so the form's opening animation can finish first. The
+            // worker thread hands the assignments to the UI thread, which owns the preview.
             System.Threading.Thread thread = new System.Threading.Thread(() =>
             {
                 // Delay for formsanimation to finish
                 System.Threading.Thread.Sleep(1000);
-                ppcViewer.Document = printDoc;
-                // Points the document at the dialog's own PrinterSettings, so a printer picked in
-                // printDialog is also used for preview and Print().
-                ppcViewer.Document.PrinterSettings = printerSettings;
-                printDialog.Document = ppcViewer.Document;
+                Invoke((MethodInvoker)(() =>
+                {
+                    ppcViewer.Document = printDoc;
+                    // Points the document at the dialog's own PrinterSettings, so a printer picked
+                    // in printDialog is also used for preview and Print().
+                    ppcViewer.Document.PrinterSettings = printerSettings;
+                    printDialog.Document = ppcViewer.Document;
+                    // Mono's Document setter does not redraw the preview, as .NET's does.
+                    ppcViewer.InvalidatePreview();
+                }));
             });
             thread.Start();
             return base.ShowDialog(owner);
@@ -119,6 +124,9 @@ namespace lantatro
                 case "btnPrint":
                     try
                     {
+                        // Mono's preview leaves its own print controller on the document, so the
+                        // printer's is set again before printing.
+                        ppcViewer.Document.PrintController = new StandardPrintController();
                         ppcViewer.Document.Print();
                         // The dialog closes only after Print() returns without throwing. On
                         // failure it stays open and shows the error with the printer name.

@@ -620,7 +620,6 @@ public class F_LANTATRO : Form
             this.Controls.Add(this.panContainer);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.MdiChildrenMinimizedAnchorBottom = false;
             this.MinimumSize = new System.Drawing.Size(1000, 650);
             this.Name = "Form1";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

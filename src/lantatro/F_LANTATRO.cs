@@ -199,10 +199,10 @@ public class TClient : IEquatable<TClient>, IComparable<TClient>
     {
         // The file name is "<last>_<first>" in the Kontakte folder under the startup path; when
         // both a .png and a .jpg exist, the .jpg is checked second and wins.
-        if (File.Exists(Application.StartupPath + @"Kontakte\" + lastName + "_" + firstName + ".png"))
-            image = Image.FromFile(Application.StartupPath + @"Kontakte\" + lastName + "_" + firstName + ".png");
-        if (File.Exists(Application.StartupPath + @"Kontakte\" + lastName + "_" + firstName + ".jpg"))
-            image = Image.FromFile(Application.StartupPath + @"Kontakte\" + lastName + "_" + firstName + ".jpg");
+        if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Kontakte", lastName + "_" + firstName + ".png")))
+            image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Kontakte", lastName + "_" + firstName + ".png"));
+        if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Kontakte", lastName + "_" + firstName + ".jpg")))
+            image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Kontakte", lastName + "_" + firstName + ".jpg"));
     }
 }
 public class TClients
@@ -288,7 +288,7 @@ public class TClients
 
     public int Count { get { if (clients == null) { return 0; } else { return clients.Count; } } }
 
-    internal void Sort(DataGridViewColumn column)
+    internal void Sort(DataGridViewColumn column = null)
     {
         if (column != null)
         {
@@ -307,37 +307,37 @@ public class TClients
                 case "colId":
                     // The data source becomes a new ordered sequence over the same client objects,
                     // so later changes to clients show only after the next sort or a reset.
-                    bsClients.DataSource = clients.OrderBy(c => c.Id);
+                    bsClients.DataSource = clients.OrderBy(c => c.Id).ToList();
                     break;
                 case "colClient":
-                    bsClients.DataSource = clients.OrderBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    bsClients.DataSource = clients.OrderBy(c => c.FullName).ThenBy(c => c.Birthdate).ToList();
                     break;
                 case "colBirthdate":
-                    bsClients.DataSource = clients.OrderBy(c => c.Birthdate).ThenBy(c => c.FullName);
+                    bsClients.DataSource = clients.OrderBy(c => c.Birthdate).ThenBy(c => c.FullName).ToList();
                     break;
                 case "colMobile":
-                    bsClients.DataSource = clients.OrderBy(c => c.Mobile).ThenBy(sale => sale.FullName).ThenBy(c => c.Birthdate);
+                    bsClients.DataSource = clients.OrderBy(c => c.Mobile).ThenBy(sale => sale.FullName).ThenBy(c => c.Birthdate).ToList();
                     break;
                 case "colLandline":
-                    bsClients.DataSource = clients.OrderBy(c => c.Landline).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    bsClients.DataSource = clients.OrderBy(c => c.Landline).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate).ToList();
                     break;
                 case "colEmail":
-                    bsClients.DataSource = clients.OrderBy(c => c.Email).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    bsClients.DataSource = clients.OrderBy(c => c.Email).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate).ToList();
                     break;
                 case "colStreet":
-                    bsClients.DataSource = clients.OrderBy(c => c.Street).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    bsClients.DataSource = clients.OrderBy(c => c.Street).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate).ToList();
                     break;
                 case "colPlace":
-                    bsClients.DataSource = clients.OrderBy(c => c.Place).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    bsClients.DataSource = clients.OrderBy(c => c.Place).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate).ToList();
                     break;
                 case "colWhatsapp":
-                    bsClients.DataSource = clients.OrderBy(c => c.Whatsapp).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    bsClients.DataSource = clients.OrderBy(c => c.Whatsapp).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate).ToList();
                     break;
                 case "colNewsletter":
-                    bsClients.DataSource = clients.OrderBy(c => c.Newsletter).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    bsClients.DataSource = clients.OrderBy(c => c.Newsletter).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate).ToList();
                     break;
                 case "colDescription":
-                    bsClients.DataSource = clients.OrderBy(c => c.Description).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    bsClients.DataSource = clients.OrderBy(c => c.Description).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate).ToList();
                     break;
             }
             sortColumn.HeaderCell.SortGlyphDirection = SortOrder.Ascending;
@@ -347,39 +347,39 @@ public class TClients
             switch (sortColumn.Name)
             {
                 case "colId":
-                    bsClients.DataSource = clients.OrderByDescending(c => c.Id);
+                    bsClients.DataSource = clients.OrderByDescending(c => c.Id).ToList();
                     break;
                 case "colClient":
                     // In descending order only the main key is reversed; ties are still broken
                     // ascending by the later keys.
-                    bsClients.DataSource = clients.OrderByDescending(c => c.FullName).ThenBy(c => c.Birthdate);
+                    bsClients.DataSource = clients.OrderByDescending(c => c.FullName).ThenBy(c => c.Birthdate).ToList();
                     break;
                 case "colBirthdate":
-                    bsClients.DataSource = clients.OrderByDescending(c => c.Birthdate).ThenBy(c => c.FullName);
+                    bsClients.DataSource = clients.OrderByDescending(c => c.Birthdate).ThenBy(c => c.FullName).ToList();
                     break;
                 case "colMobile":
-                    bsClients.DataSource = clients.OrderByDescending(c => c.Mobile).ThenBy(sale => sale.FullName).ThenBy(c => c.Birthdate);
+                    bsClients.DataSource = clients.OrderByDescending(c => c.Mobile).ThenBy(sale => sale.FullName).ThenBy(c => c.Birthdate).ToList();
                     break;
                 case "colLandline":
-                    bsClients.DataSource = clients.OrderByDescending(c => c.Landline).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    bsClients.DataSource = clients.OrderByDescending(c => c.Landline).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate).ToList();
                     break;
                 case "colEmail":
-                    bsClients.DataSource = clients.OrderByDescending(c => c.Email).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    bsClients.DataSource = clients.OrderByDescending(c => c.Email).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate).ToList();
                     break;
                 case "colStreet":
-                    bsClients.DataSource = clients.OrderByDescending(c => c.Street).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    bsClients.DataSource = clients.OrderByDescending(c => c.Street).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate).ToList();
                     break;
                 case "colPlace":
-                    bsClients.DataSource = clients.OrderByDescending(c => c.Place).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    bsClients.DataSource = clients.OrderByDescending(c => c.Place).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate).ToList();
                     break;
                 case "colWhatsapp":
-                    bsClients.DataSource = clients.OrderByDescending(c => c.Whatsapp).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    bsClients.DataSource = clients.OrderByDescending(c => c.Whatsapp).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate).ToList();
                     break;
                 case "colNewsletter":
-                    bsClients.DataSource = clients.OrderByDescending(c => c.Newsletter).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    bsClients.DataSource = clients.OrderByDescending(c => c.Newsletter).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate).ToList();
                     break;
                 case "colDescription":
-                    bsClients.DataSource = clients.OrderByDescending(c => c.Description).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate);
+                    bsClients.DataSource = clients.OrderByDescending(c => c.Description).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate).ToList();
                     break;
             }
             sortColumn.HeaderCell.SortGlyphDirection = SortOrder.Descending;

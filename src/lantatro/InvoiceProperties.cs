@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using static System.Net.Mime.MediaTypeNames;
 using System.Windows.Forms;
-using static System.Runtime.InteropServices.JavaScript.JSType;
 
 namespace lantatro
 {

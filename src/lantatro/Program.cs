@@ -11,8 +11,6 @@ namespace lantatro
     [STAThread]
     static void Main()
     {
-      // High-DPI mode must be set before any window is created.
-      Application.SetHighDpiMode(HighDpiMode.SystemAware);
       Application.EnableVisualStyles();
       Application.SetCompatibleTextRenderingDefault(false);
       // Blocks until the main window closes.

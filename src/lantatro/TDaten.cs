@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.IO;
@@ -69,7 +70,7 @@ namespace lantatro
 			Categories = new TCategories(this, _form);
 			SaleItems = new TSaleItems(this, _form);
 			Sales = new TSales(this, _form);			
-			iniFile = new Meltalix.IniFile(Application.StartupPath + "lantatro.ini");
+			iniFile = new Meltalix.IniFile(AppDomain.CurrentDomain.BaseDirectory + "lantatro.ini");
 			LoadIni();
 			LoadData();
 			// Loading goes through the same Add calls as editing, so the flag is cleared
@@ -215,18 +216,18 @@ namespace lantatro
 		/// </summary>
 		public void SaveData()
 		{
-			if (File.Exists(Application.StartupPath + "wgadata.dat"))
+			if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "wgadata.dat"))
 			{
-				if (!Directory.Exists(Application.StartupPath + "Backup Daten\\"))
-					Directory.CreateDirectory(Application.StartupPath + "Backup Daten\\");
+				if (!Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "Backup Daten\\"))
+					Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "Backup Daten\\");
 
-				string s = Application.StartupPath + "Backup Daten\\wgadata_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".dat";
-				File.Move(Application.StartupPath + "wgadata.dat", s);
+				string s = AppDomain.CurrentDomain.BaseDirectory + "Backup Daten\\wgadata_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".dat";
+				File.Move(AppDomain.CurrentDomain.BaseDirectory + "wgadata.dat", s);
 			}
 
 			// The old file has just been moved away, so OpenWrite creates a new file and no bytes
 			// of a longer old file are left at its end.
-			using (FileStream fs = File.OpenWrite(Application.StartupPath + "wgadata.dat"))
+			using (FileStream fs = File.OpenWrite(AppDomain.CurrentDomain.BaseDirectory + "wgadata.dat"))
 			{
 				BinaryWriter w = new BinaryWriter(fs, System.Text.Encoding.Unicode);
 				// Version 5 layout: length-prefixed strings, booleans, singles and a 4-byte
@@ -313,7 +314,7 @@ namespace lantatro
 		public void LoadData()
 		{
 			//If no Data available then return
-			if (!File.Exists(Application.StartupPath + "wgadata_old.dat") && !File.Exists(Application.StartupPath + "wgadata.dat"))
+			if (!File.Exists(AppDomain.CurrentDomain.BaseDirectory + "wgadata_old.dat") && !File.Exists(AppDomain.CurrentDomain.BaseDirectory + "wgadata.dat"))
 				return;
 
 			// Adding sales fills the client tree node by node, so redrawing is held back until the
@@ -321,10 +322,10 @@ namespace lantatro
 			F_LANTATRO.f_lantatro.panClient.tvClients.BeginUpdate();
 
 			string name;
-			if (File.Exists(Application.StartupPath + "wgadata.dat"))
-				name = Application.StartupPath + "wgadata.dat";
+			if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "wgadata.dat"))
+				name = AppDomain.CurrentDomain.BaseDirectory + "wgadata.dat";
 			else
-				name = Application.StartupPath + "wgadata_old.dat";
+				name = AppDomain.CurrentDomain.BaseDirectory + "wgadata_old.dat";
 			
 			String dateiString;
 			int count;
@@ -520,6 +521,51 @@ namespace lantatro
 					});
 				}
 			}
+		}
+		#endregion
+
+		#region Excel
+		/// <summary>
+		/// Writes clients, articles and sale lines to wgadata.xlsx beside wgadata.dat, one sheet
+		/// each, with the columns of their list pages. Runs on a worker thread, so the form is
+		/// reached through Invoke.
+		/// </summary>
+		public void ExportToExcel()
+		{
+			F_LANTATRO main = F_LANTATRO.f_lantatro;
+			main.Invoke((MethodInvoker)(() => { main.panStatus.Text = "Export nach Excel läuft ..."; main.panStatus.Visible = true; }));
+			try
+			{
+				Dictionary<string, object> sheets = new Dictionary<string, object>();
+				sheets.Add("Kunden", ExcelRows(main.panClients.dgvClients, Clients.Count, Clients.Get));
+				sheets.Add("Artikel", ExcelRows(main.panWares.dgvWares, Wares.Count, Wares.Get));
+				sheets.Add("Verkäufe", ExcelRows(main.panSales.dgvSales, SaleItems.Count, SaleItems.Get));
+				MiniExcelLibs.MiniExcel.SaveAs(AppDomain.CurrentDomain.BaseDirectory + "wgadata.xlsx", sheets, overwriteFile: true);
+			}
+			catch (Exception ex)
+			{
+				main.Invoke((MethodInvoker)(() => MessageBox.Show(ex.Message, "Fehler beim Export nach Excel", MessageBoxButtons.OK, MessageBoxIcon.Error)));
+			}
+			finally
+			{
+				main.Invoke((MethodInvoker)(() => main.panStatus.Visible = false));
+			}
+		}
+		/// <summary>
+		/// One row per record, keyed by the grid's header texts and filled from the properties the
+		/// grid's columns are bound to.
+		/// </summary>
+		private static List<Dictionary<string, object>> ExcelRows<T>(DataGridView grid, int count, Func<int, T> get)
+		{
+			List<Dictionary<string, object>> rows = new List<Dictionary<string, object>>();
+			for (int i = 0; i < count; i++)
+			{
+				Dictionary<string, object> row = new Dictionary<string, object>();
+				foreach (DataGridViewColumn column in grid.Columns)
+					row[column.HeaderText] = typeof(T).GetProperty(column.DataPropertyName).GetValue(get(i));
+				rows.Add(row);
+			}
+			return rows;
 		}
 		#endregion
 	#endregion

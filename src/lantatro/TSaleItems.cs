@@ -106,7 +106,7 @@ namespace lantatro
         /// added. Passing the same column again flips the direction; a new column keeps the current
         /// direction instead of resetting to ascending.
         /// </summary>
-        public void Sort(DataGridViewColumn? column)
+        public void Sort(DataGridViewColumn? column = null)
         {
             if (column != null) {
                 if (sortColumn == column) {
@@ -125,40 +125,40 @@ namespace lantatro
                 switch (sortColumn.Name)
                 {
                     case "colId":
-                        // The source becomes a deferred LINQ query over saleItems, so it reflects
+                        // The source becomes a sorted copy of saleItems, so it reflects
                         // later Add or Remove only when Sort runs again.
-                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.Id);
+                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.Id).ToList();
                         break;
                     case "colDate":
-                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.Sale.Date).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.WareName);
+                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.Sale.Date).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.WareName).ToList();
                         break;
                     case "colClient":
-                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date).ThenBy(sale => sale.WareName);
+                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date).ThenBy(sale => sale.WareName).ToList();
                         break;
                     case "colCategory":
-                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.CategoryName).ThenBy(sale => sale.WareName).ThenBy(sale => sale.Sale.Date);
+                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.CategoryName).ThenBy(sale => sale.WareName).ThenBy(sale => sale.Sale.Date).ToList();
                         break;
                     case "colWare":
-                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.WareName).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date);
+                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.WareName).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date).ToList();
                         break;
                     case "colCount":
-                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.Count).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date);
+                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.Count).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date).ToList();
                         break;
                     case "colPrice":
-                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.Price).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date);
+                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.Price).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date).ToList();
                         break;
                     case "colRebate":
-                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.Rebate).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date);
+                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.Rebate).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date).ToList();
                         break;
                     case "colTotalPrice":
-                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.TotalPrice).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date);
+                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.TotalPrice).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date).ToList();
                         break;
                     case "colInvoiceS":
-                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.Sale.InvoiceNrS);
+                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.Sale.InvoiceNrS).ToList();
                         break;
                     case "colInvoice":
                         // Ordering by the sale's Id groups items of the same sale together.
-                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.Sale.Id);
+                        bsSaleItems.DataSource = saleItems.OrderBy(sale => sale.Sale.Id).ToList();
                         break;
                 }
                 sortColumn.HeaderCell.SortGlyphDirection = SortOrder.Ascending;
@@ -168,37 +168,37 @@ namespace lantatro
                 switch (sortColumn.Name)
                 {
                     case "colId":
-                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.Id);
+                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.Id).ToList();
                         break;
                     case "colDate":
-                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.Sale.Date).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.WareName);
+                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.Sale.Date).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.WareName).ToList();
                         break;
                     case "colClient":
-                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date).ThenBy(sale => sale.WareName);
+                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date).ThenBy(sale => sale.WareName).ToList();
                         break;
                     case "colCategory":
-                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.CategoryName).ThenBy(sale => sale.WareName).ThenBy(sale => sale.Sale.Date);
+                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.CategoryName).ThenBy(sale => sale.WareName).ThenBy(sale => sale.Sale.Date).ToList();
                         break;
                     case "colWare":
-                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.WareName).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date);
+                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.WareName).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date).ToList();
                         break;
                     case "colCount":
-                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.Count).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date);
+                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.Count).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date).ToList();
                         break;
                     case "colPrice":
-                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.Price).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date);
+                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.Price).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date).ToList();
                         break;
                     case "colRebate":
-                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.Rebate).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date);
+                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.Rebate).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date).ToList();
                         break;
                     case "colTotalPrice":
-                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.TotalPrice).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date);
+                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.TotalPrice).ThenBy(sale => sale.Sale.FullName).ThenBy(sale => sale.Sale.Date).ToList();
                         break;
                     case "colInvoiceS":
-                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.Sale.InvoiceNrS);
+                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.Sale.InvoiceNrS).ToList();
                         break;
                     case "colInvoice":
-                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.Sale.Id);
+                        bsSaleItems.DataSource = saleItems.OrderByDescending(sale => sale.Sale.Id).ToList();
                         break;
                 }
                 sortColumn.HeaderCell.SortGlyphDirection = SortOrder.Descending;

@@ -104,7 +104,7 @@ namespace lantatro
         /// already sorted flips the direction, while a new column keeps the direction that was last
         /// used.
         /// </summary>
-        public void Sort(DataGridViewColumn column)
+        public void Sort(DataGridViewColumn column = null)
         {
             if (column != null)
             {
@@ -121,27 +121,27 @@ namespace lantatro
                 switch (sortColumn.Name)
                 {
                     case "colId":
-                        bsWareItems.DataSource = wareItems.OrderBy(item => item.Id);
+                        bsWareItems.DataSource = wareItems.OrderBy(item => item.Id).ToList();
                         break;
 
                     case "colCategory":
-                        bsWareItems.DataSource = wareItems.OrderBy(item => item.CategoryS).ThenBy(item => item.Name);
+                        bsWareItems.DataSource = wareItems.OrderBy(item => item.CategoryS).ThenBy(item => item.Name).ToList();
                         break;
 
                     case "colWare":
-                        bsWareItems.DataSource = wareItems.OrderBy(item => item.Name).ThenBy(item => item.CategoryS);
+                        bsWareItems.DataSource = wareItems.OrderBy(item => item.Name).ThenBy(item => item.CategoryS).ToList();
                         break;
 
                     case "colPrice":
-                        bsWareItems.DataSource = wareItems.OrderBy(item => item.Price).ThenBy(item => item.CategoryS).ThenBy(item => item.Name);
+                        bsWareItems.DataSource = wareItems.OrderBy(item => item.Price).ThenBy(item => item.CategoryS).ThenBy(item => item.Name).ToList();
                         break;
 
                     case "colActiv":
-                        bsWareItems.DataSource = wareItems.OrderBy(item => item.Active).ThenBy(item => item.CategoryS).ThenBy(item => item.Name);
+                        bsWareItems.DataSource = wareItems.OrderBy(item => item.Active).ThenBy(item => item.CategoryS).ThenBy(item => item.Name).ToList();
                         break;
 
                     case "colDescription":
-                        bsWareItems.DataSource = wareItems.OrderBy(item => item.Description).ThenBy(item => item.CategoryS).ThenBy(item => item.Name);
+                        bsWareItems.DataSource = wareItems.OrderBy(item => item.Description).ThenBy(item => item.CategoryS).ThenBy(item => item.Name).ToList();
                         break;
                 }
                 sortColumn.HeaderCell.SortGlyphDirection = SortOrder.Ascending;
@@ -153,27 +153,27 @@ namespace lantatro
                 switch (sortColumn.Name)
                 {
                     case "colId":
-                        bsWareItems.DataSource = wareItems.OrderByDescending(item => item.Id);
+                        bsWareItems.DataSource = wareItems.OrderByDescending(item => item.Id).ToList();
                         break;
 
                     case "colCategory":
-                        bsWareItems.DataSource = wareItems.OrderByDescending(item => item.CategoryS).ThenBy(item => item.Name);
+                        bsWareItems.DataSource = wareItems.OrderByDescending(item => item.CategoryS).ThenBy(item => item.Name).ToList();
                         break;
 
                     case "colWare":
-                        bsWareItems.DataSource = wareItems.OrderByDescending(item => item.Name).ThenBy(item => item.CategoryS);
+                        bsWareItems.DataSource = wareItems.OrderByDescending(item => item.Name).ThenBy(item => item.CategoryS).ToList();
                         break;
 
                     case "colPrice":
-                        bsWareItems.DataSource = wareItems.OrderByDescending(item => item.Price).ThenBy(item => item.CategoryS).ThenBy(item => item.Name);
+                        bsWareItems.DataSource = wareItems.OrderByDescending(item => item.Price).ThenBy(item => item.CategoryS).ThenBy(item => item.Name).ToList();
                         break;
 
                     case "colActiv":
-                        bsWareItems.DataSource = wareItems.OrderByDescending(item => item.Active).ThenBy(item => item.CategoryS).ThenBy(item => item.Name);
+                        bsWareItems.DataSource = wareItems.OrderByDescending(item => item.Active).ThenBy(item => item.CategoryS).ThenBy(item => item.Name).ToList();
                         break;
 
                     case "colDescription":
-                        bsWareItems.DataSource = wareItems.OrderByDescending(item => item.Description).ThenBy(item => item.CategoryS).ThenBy(item => item.Name);
+                        bsWareItems.DataSource = wareItems.OrderByDescending(item => item.Description).ThenBy(item => item.CategoryS).ThenBy(item => item.Name).ToList();
                         break;
                 }
                 sortColumn.HeaderCell.SortGlyphDirection = SortOrder.Descending;
@@ -215,7 +215,9 @@ namespace lantatro
                 _tree.BeginUpdate();
 
             _ware.Category.RemoveWare(_ware);
-            // Removing through the binding source also refreshes the grid.
+            // After a Sort the binding source holds a sorted copy, so the ware also leaves the
+            // list itself; removing through the binding source refreshes the grid.
+            wareItems.Remove(_ware);
             bsWareItems.Remove(_ware);
 
             if (updateTree)

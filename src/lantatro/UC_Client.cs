@@ -759,7 +759,6 @@ namespace lantatro
 			tbCount.Name = "tbCount";
 			tbCount.Size = new System.Drawing.Size(80, 29);
 			tbCount.TabIndex = 31;
-			tbCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			tbCount.Value = new decimal(new int[] { 1, 0, 0, 0 });
 			tbCount.ValueChanged += new System.EventHandler(ContentChanged);
 			// 
@@ -1411,15 +1410,15 @@ namespace lantatro
 			g.DrawImage(lantatro.Properties.Resources.lantatro_kopf_low, new RectangleF(r.Left+1.5f, r.Top, r.Width-1.5f, 30f));
 			g.FillRectangle(blue, new RectangleF(r.Left, r.Top+57f, r.Width, 0.25f));
 			g.FillRectangle(blue, new RectangleF(r.Left, r.Top+83f, r.Width, 0.1f));
-			Font f=new Font("Century Gothic", 8f, FontStyle.Regular, GraphicsUnit.Millimeter);
+			Font f=new Font("Century Gothic", 8f, FontStyle.Regular, GraphicsUnit.World);
 			string text=F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceTitle;
 			g.DrawString(text, f, blue, r.Left+0.5f, r.Top+32f, sf);
-			f=new Font("Century Gothic", 3f, FontStyle.Regular, GraphicsUnit.Millimeter);
+			f=new Font("Century Gothic", 3f, FontStyle.Regular, GraphicsUnit.World);
 			g.DrawString("Datum", f, blue, r.Left+1f, r.Top+60f, sf);
 			g.DrawString("An", f, blue, r.Left+1f+colWidth, r.Top+60f, sf);
 			g.DrawString("Lieferadresse", f, blue, r.Left+1f+2f*colWidth, r.Top+60f, sf);
 			g.DrawString("Liebe/r "+client.FirstName, f, blue, r.Left+1f, r.Top+86f, sf);
-			f=new Font("Garamond", 3.2f, FontStyle.Regular, GraphicsUnit.Millimeter);
+			f=new Font("Garamond", 3.2f, FontStyle.Regular, GraphicsUnit.World);
 			text=F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceAdress1;
 			g.DrawString(text, f, black, r.Left+1.2f, r.Top+44f, sf);
 			text=F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceAdress2;
@@ -1452,17 +1451,17 @@ namespace lantatro
 			float half=(footer.Right-footer.Left)/2f;
 			footer.Y+=1f;
 			footer.Height-=1f;
-			f=new Font("Century Gothic", 3f, FontStyle.Bold, GraphicsUnit.Millimeter);
+			f=new Font("Century Gothic", 3f, FontStyle.Bold, GraphicsUnit.World);
 			sf.Alignment=StringAlignment.Center;
 			text=F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceFooterTitle;
 			g.DrawString(text, f, blue, new RectangleF(footer.Left, footer.Top, footer.Width, 3f), sf);
-			f=new Font("Century Gothic", 2.5f, FontStyle.Regular, GraphicsUnit.Millimeter);
+			f=new Font("Century Gothic", 2.5f, FontStyle.Regular, GraphicsUnit.World);
 			sf.Alignment=StringAlignment.Near;
 			g.DrawString("Internet:", f, blue, footer.Left+1f, footer.Top+5f, sf);
 			g.DrawString("eMail:", f, blue, footer.Left+half, footer.Top+5f, sf);
 			g.DrawString("Bankverbindung:", f, blue, footer.Left+1f, footer.Top+12f, sf);
 			g.DrawString("Paypal:", f, blue, footer.Left+half, footer.Top+12f, sf);
-			f=new Font("Garamond", 2.7f, FontStyle.Regular, GraphicsUnit.Millimeter);
+			f=new Font("Garamond", 2.7f, FontStyle.Regular, GraphicsUnit.World);
 			text=F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceFooterInet1;
 			g.DrawString(text, f, black, footer.Left+23f, footer.Top+5.05f, sf);
 			text=F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceFooterInet2;
@@ -1486,24 +1485,25 @@ namespace lantatro
 		{
 			StringFormat sf=new StringFormat();
 			sf.LineAlignment=StringAlignment.Far;
-			Font f=new Font("Century Gothic", 9f, FontStyle.Regular, GraphicsUnit.Millimeter);
+			Font f=new Font("Century Gothic", 9f, FontStyle.Regular, GraphicsUnit.World);
 			string text="Rechnung "+sale.InvoiceNrS;
 			SizeF size=g.MeasureString(text, f);
 			RectangleF rect=new RectangleF(0f, 0f, size.Width, size.Height);
-			// Rotating 270° makes the text run bottom to top. The translation is appended so it is
-			// applied after the rotation, in page millimetres.
+			// Rotating 270° makes the text run bottom to top. The translation comes first so it is
+			// applied after the rotation, in page millimetres, inside the page's own scaling.
+			Matrix page=g.Transform;
+			g.TranslateTransform(r.Left-size.Height+1f, r.Top+28f+size.Width);
 			g.RotateTransform(270f);
-			g.TranslateTransform(r.Left-size.Height+1f, r.Top+28f+size.Width, MatrixOrder.Append);
 			text="Rechnung ";
 			g.DrawString(text, f, new SolidBrush(Color.FromArgb(100, 100, 100)), rect, sf);
 			size=g.MeasureString(text, f);
 			// Moves up by the width of "Rechnung " so the number continues the rotated line in a
 			// second colour.
-			g.TranslateTransform(0f, -size.Width, MatrixOrder.Append);
+			g.TranslateTransform(size.Width, 0f);
 			text=sale.InvoiceNrS;
 			g.DrawString(text, f, new SolidBrush(Color.FromArgb(242, 79, 79)), rect, sf);
-			// The transform must be reset, or the header and table would be drawn rotated.
-			g.ResetTransform();
+			// The transform must be restored, or the header and table would be drawn rotated.
+			g.Transform=page;
 		}
 
 		private bool PrintData(Graphics g, ref RectangleF r)
@@ -1526,7 +1526,7 @@ namespace lantatro
 			cols[4]=new RectangleF(r.Right-32.5f, r.Top, 15f, 7f);
 			cols[5]=new RectangleF(r.Right-17f, r.Top, 15f, 7f);
 			g.FillRectangle(blue, new RectangleF(r.Left, r.Top, r.Width, 7f));
-			f=new Font("Century Gothic", 3f, FontStyle.Bold, GraphicsUnit.Millimeter);
+			f=new Font("Century Gothic", 3f, FontStyle.Bold, GraphicsUnit.World);
 			g.DrawString("Pos", f, Brushes.White, cols[0], sfRight);
 			g.DrawString("Beschreibung", f, Brushes.White, cols[1], sfLeft);
 			g.DrawString("Anz", f, Brushes.White, cols[2], sfRight);
@@ -1539,7 +1539,7 @@ namespace lantatro
 			cols[3].Y=cols[0].Y;
 			cols[4].Y=cols[0].Y;
 			cols[5].Y=cols[0].Y;
-			f=new Font("Garamond", 3.2f, FontStyle.Regular, GraphicsUnit.Millimeter);
+			f=new Font("Garamond", 3.2f, FontStyle.Regular, GraphicsUnit.World);
 			sfLeft.LineAlignment=StringAlignment.Near;
 			sfRight.LineAlignment=StringAlignment.Near;
 			// Clears all format flags, which allows wrapping within the description column's
@@ -1604,7 +1604,7 @@ namespace lantatro
 			StringFormat sf=new StringFormat();
 			g.FillRectangle(blue, new RectangleF(r.Left, r.Top, r.Width, 0.25f));
 			g.FillRectangle(blue, new RectangleF(r.Left, r.Top+5.5f, r.Width, 0.25f));
-			Font f=new Font("Garamond", 3.2f, FontStyle.Bold, GraphicsUnit.Millimeter);
+			Font f=new Font("Garamond", 3.2f, FontStyle.Bold, GraphicsUnit.World);
 			sf.LineAlignment=StringAlignment.Center;
 			sf.Alignment=StringAlignment.Far;
 			string text;
@@ -1629,7 +1629,14 @@ namespace lantatro
 
 		private void docBill_PrintPage(object sender, PrintPageEventArgs e)
 		{
-			e.Graphics.PageUnit=GraphicsUnit.Millimeter;
+			// Drawing is in millimetres through the world transform, with fonts in world units:
+			// Mono's libgdiplus places text without converting the page unit, so only a page unit
+			// that is its own device unit keeps text and lines together. Preview pages count in
+			// 1/100 inch, printers in points. The transform is set, not added to, because Mono
+			// hands every page of a print the same Graphics.
+			float scale=printAction==PrintAction.PrintToPreview ? 100f/25.4f : 72f/25.4f;
+			e.Graphics.PageUnit=printAction==PrintAction.PrintToPreview ? GraphicsUnit.Display : GraphicsUnit.Point;
+			e.Graphics.Transform=new Matrix(scale, 0f, 0f, scale, 0f, 0f);
 			e.Graphics.SmoothingMode=SmoothingMode.HighQuality;
 			RectangleF page, area, margins;
 			// Holds the printable margins in millimetres. Its Width and Height fields carry the
@@ -1694,7 +1701,8 @@ namespace lantatro
 			// The reset must happen here, because every preview or print run calls PrintPage again
 			// from the first page. Stale printPage, printCount or gPrice would skip items or
 			// double the total.
-			printAction=e.PrintAction;
+			// Mono leaves e.PrintAction unset, so a preview is told by its print controller.
+			printAction=docBill.PrintController.IsPreview ? PrintAction.PrintToPreview : e.PrintAction;
 			F_LANTATRO.f_lantatro.dlgPrint.ppcViewer.Columns=1;
 			printPage=0;
 			printCount=0;

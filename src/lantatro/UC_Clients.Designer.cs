@@ -170,7 +170,7 @@ namespace lantatro
             // 
             // colWhatsapp
             // 
-            this.colWhatsapp.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.colWhatsapp.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.colWhatsapp.HeaderText = "W";
             this.colWhatsapp.Name = "colWhatsapp";
             this.colWhatsapp.ReadOnly = true;
@@ -180,7 +180,7 @@ namespace lantatro
             // 
             // colNewsletter
             // 
-            this.colNewsletter.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.colNewsletter.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.colNewsletter.HeaderText = "N";
             this.colNewsletter.Name = "colNewsletter";
             this.colNewsletter.ReadOnly = true;

@@ -18,7 +18,6 @@ namespace lantatro {
             // myprops
             // 
             this.myprops.BackColor = System.Drawing.Color.SteelBlue;
-            this.myprops.CategorySplitterColor = System.Drawing.SystemColors.ControlDarkDark;
             this.myprops.Dock = System.Windows.Forms.DockStyle.Fill;
             this.myprops.HelpBackColor = System.Drawing.SystemColors.Info;
             this.myprops.LargeButtons = true;
@@ -31,7 +30,6 @@ namespace lantatro {
             this.myprops.TabIndex = 0;
             this.myprops.ToolbarVisible = false;
             this.myprops.ViewBackColor = System.Drawing.Color.AliceBlue;
-            this.myprops.ViewBorderColor = System.Drawing.SystemColors.ControlDarkDark;
             // 
             // UC_Settings
             // 
