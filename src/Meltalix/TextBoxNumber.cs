@@ -18,7 +18,8 @@ public abstract class TextBoxNumber : TextBox
 	public string Format { get; set; } = "";
 
 	/// <summary>
-	/// Markiert beim Betreten den ganzen Text, so dass eine Eingabe ihn ersetzt.
+	/// Markiert beim Betreten den ganzen Text, so dass eine Eingabe ihn ersetzt. Erst nach dem
+	/// Mausklick, der das Feld betritt, damit dieser die Markierung nicht wieder aufhebt.
 	/// </summary>
 	public bool _Enter { get; set; }
 
@@ -27,7 +28,7 @@ public abstract class TextBoxNumber : TextBox
 	protected override void OnEnter(EventArgs e)
 	{
 		base.OnEnter(e);
-		if (_Enter) SelectAll();
+		if (_Enter) BeginInvoke((MethodInvoker)SelectAll);
 	}
 
 	protected override void OnTextChanged(EventArgs e)

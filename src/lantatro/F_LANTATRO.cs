@@ -197,7 +197,7 @@ public class TClient : IEquatable<TClient>, IComparable<TClient>
 
     private void UpdateImage()
     {
-        // The file name is "<last>_<first>" in the Kontakte folder under the startup path; when
+        // The file name is "<last>_<first>" in the Kontakte folder of the program folder; when
         // both a .png and a .jpg exist, the .jpg is checked second and wins.
         if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Kontakte", lastName + "_" + firstName + ".png")))
             image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Kontakte", lastName + "_" + firstName + ".png"));

@@ -12,13 +12,11 @@ namespace lantatro
     {
         private List<TCategory> categories;
         private List<BindingSource> bsCategories = new List<BindingSource>();
-        private TDaten Daten;
         private F_LANTATRO Main;
         public int LastID = -1;
 
         public TCategories(TDaten _daten, F_LANTATRO _form)
         {
-            Daten = _daten;
             Main = _form;
             categories = new List<TCategory>();
         }
@@ -41,7 +39,7 @@ namespace lantatro
             }
         }
 
-        public int Count { get { return categories == null ? 0 : categories.Count; } }
+        public int Count { get { return categories.Count; } }
 
         /// <summary>
         /// A group with Id -1 gets the next number after LastID, as in TWares.Add. Its node must

@@ -325,6 +325,7 @@ public class UC_Ware : UserControl
 				cat.NodeCategory.Text = cat.Name;
 				tvWare.Sort();
 				tvWare.EndUpdate();
+				F_LANTATRO.f_lantatro.daten.Categories.Sort();
 			}
 			if (addNew)
 			{

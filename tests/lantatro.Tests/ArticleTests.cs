@@ -33,10 +33,10 @@ public class ArticleTests
             Assert.NotSame(massage, form.panClient.cbGroups.SelectedItem);
 
             App.Select(massage.NodeCategory);
-            App.Find<TextBox>(page, "tbGroups").Text = "Wellness";
+            App.Find<TextBox>(page, "tbGroups").Text = "Anwendung";
             App.Click(page.tsWare, "tsbSave");
-            Assert.Equal("Wellness", massage.NodeCategory.Text);
-            Assert.Equal(new[] { "Kosmetik", "Wellness" }, Names(form.panClient.cbGroups));
+            Assert.Equal("Anwendung", massage.NodeCategory.Text);
+            Assert.Equal(new[] { "Anwendung", "Kosmetik" }, Names(form.panClient.cbGroups));
 
             App.Select(kosmetik.NodeCategory);
             Assert.False(page.tsWare.Items["tsbDelGroup"].Enabled);
@@ -44,13 +44,12 @@ public class ArticleTests
             App.Close(form);
 
             form = App.Start();
-            Assert.Equal(new[] { "Kosmetik", "Wellness" }, Names(form.panWare.cbGroups));
-            TCategory loaded = form.daten.Categories.Get(0);
+            Assert.Equal(new[] { "Anwendung", "Kosmetik" }, Names(form.panWare.cbGroups));
+            TCategory loaded = form.daten.Categories.Get(1);
             Assert.Equal(new[] { "Maske" }, loaded.wareItems.Select(w => w.Name));
             Assert.Equal("Maske", loaded.NodeCategory.Nodes[0].Text);
-            TCategory wellness = form.daten.Categories.Get(1);
             App.Click(form.tsMain, "btnArticle");
-            App.Select(wellness.NodeCategory);
+            App.Select(form.daten.Categories.Get(0).NodeCategory);
             App.Answer(DialogResult.Yes, () => App.Click(form.panWare.tsWare, "tsbDelGroup"));
             Assert.Equal(new[] { "Kosmetik" }, Names(form.panClient.cbGroups));
             Assert.Equal(new[] { "Kosmetik" }, form.panWare.tvWare.Nodes.Cast<TreeNode>().Select(n => n.Text));
