@@ -198,7 +198,9 @@ public class TClient : IEquatable<TClient>, IComparable<TClient>
     private void UpdateImage()
     {
         // The file name is "<last>_<first>" in the Kontakte folder of the program folder; when
-        // both a .png and a .jpg exist, the .jpg is checked second and wins.
+        // both a .png and a .jpg exist, the .jpg is checked second and wins. A name without a
+        // photo has none, so the photo of a former name does not stay.
+        image = null;
         if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Kontakte", lastName + "_" + firstName + ".png")))
             image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Kontakte", lastName + "_" + firstName + ".png"));
         if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Kontakte", lastName + "_" + firstName + ".jpg")))

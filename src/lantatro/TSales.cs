@@ -136,9 +136,10 @@ namespace lantatro
                 sales.Add(sale);
             }
             // Removed from the old sale before being added to the new one, so saleItem.Sale still
-            // refers to the old sale when Remove is called.
+            // refers to the old sale when Remove is called. Remove also takes the line out of the
+            // item list, so it goes back in through Add.
             saleItem.Sale.Remove(saleItem);
-            sale.Add(saleItem);
+            Add(sale, saleItem);
             if (updateTree) 
             {
                 treeView.Sort();

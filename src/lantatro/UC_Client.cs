@@ -1353,6 +1353,9 @@ namespace lantatro
 					_item.Rebate=(float)tbRebate.Value;
 					_item.Price=(float)tbPrice.Value;
 					_item.Notice=tbNotice.Text;
+					// An edited line shows its article's name in the tree.
+					if (addNew==false)
+						_item.NodeSaleItem.Text=_item.WareName;
 					// If the date changed, the item is moved to the sale for the new date instead
 					// of only changing its date.
 					if (addNew==false && sale.Date!=dtDate.Value)

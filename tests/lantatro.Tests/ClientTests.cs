@@ -88,6 +88,10 @@ public class ClientTests
             Assert.Equal(new Size(30, 40), picture.Image.Size);
             App.Select(max.NodeClient);
             Assert.Null(picture.Image);
+            App.Select(anna.NodeClient);
+            App.Find<TextBox>(form.panClient, "tbLastname").Text = "Zahn";
+            App.Click(form.panClient.tsClient, "tsbSave");
+            Assert.Null(picture.Image);
             App.Close(form);
         });
     }

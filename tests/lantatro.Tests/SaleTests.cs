@@ -40,10 +40,16 @@ public class SaleTests
             Assert.Equal(2, client.NodeClient.Nodes[0].Nodes.Count);
 
             App.Select(second.NodeSaleItem);
+            page.cbWares.SelectedItem = back;
+            App.Click(page.tsClient, "tsbSave");
+            Assert.Equal(("Rücken", 200f), (second.NodeSaleItem.Text, second.Price));
+
+            App.Select(second.NodeSaleItem);
             App.Find<DateTimePicker>(page, "dtDate").Value = day.AddDays(-1);
             App.Click(page.tsClient, "tsbSave");
             Assert.NotSame(first.Sale, second.Sale);
             Assert.Equal(day.AddDays(-1), second.Sale.Date);
+            Assert.Equal(2, form.daten.SaleItems.Count);
             Assert.Equal(2, client.NodeClient.Nodes.Count);
             Assert.NotEqual(first.Sale.InvoiceNrS, second.Sale.InvoiceNrS);
 
