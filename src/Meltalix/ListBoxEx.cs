@@ -48,7 +48,8 @@ public class ListBoxEx : ListBox
 	/// </summary>
 	private void OnCheckedItemsEvent(object sender, TCheckedItemsEventArgs e)
 	{
-		// Only CheckedItems is subscribed in the constructor, so this sync runs one way.
+		// Both lists are subscribed in the constructor, so a check added to either list shows in
+		// the other.
 		CheckedIndices.Add(Items.IndexOf(e.Item), false);
 	}
 	private void OnCheckedIndicesEvent(object sender, TCheckedIndicesEventArgs e)
@@ -403,6 +404,7 @@ public class ListBoxEx : ListBox
 		ItemHeight = 20;
 
 		CheckedItems.OnCheckedItemsEvent += OnCheckedItemsEvent;
+		CheckedIndices.OnCheckedIndicesEvent += OnCheckedIndicesEvent;
 	}
 
 	public class TCheckedItemsEventArgs : EventArgs
@@ -524,7 +526,7 @@ public class ListBoxEx : ListBox
 		if (this.Enabled)
 		{
 			// ---- Zeichnen eines Elements, Wenn es das Element ist, das Maus drüber hält ----
-			if (e.Index == _hotTrackedIndex)
+			if (hotTracking && e.Index == _hotTrackedIndex)
 			{
 				// Schritt 1: Auswählen der Hintergrundfarbe (die "hotTracking"-Hintergrund-Farbe)
 				backColorCur = backColorHot;
@@ -568,7 +570,7 @@ public class ListBoxEx : ListBox
 
 		// --------------------------------
 		// Zeichnet die Hintergrundfarbe
-		g.FillRectangle(new SolidBrush(backColorCur), rectangle);
+		using (SolidBrush brush = new SolidBrush(backColorCur)) g.FillRectangle(brush, rectangle);
 
 		rectangle.X += padding.Left;
 		rectangle.Y += padding.Top;
@@ -622,7 +624,7 @@ public class ListBoxEx : ListBox
 			if (iconAlign.ToString().IndexOf("Center") > -1) destRect.X = (bounds0.X + ((bounds0.Width - (int)(w * iconScale)) / 2));
 			if (iconAlign.ToString().IndexOf("Right") > -1) destRect.X = bounds0.Right - (int)(w * iconScale);
 			if (iconAlign.ToString().IndexOf("Middle") > -1) destRect.Y = (bounds0.Y + ((bounds0.Height - (int)(h * iconScale)) / 2));
-			if (iconAlign.ToString().IndexOf("Bottom") > -1) destRect.Y = bounds0.Height - (int)(h * iconScale);
+			if (iconAlign.ToString().IndexOf("Bottom") > -1) destRect.Y = bounds0.Bottom - (int)(h * iconScale);
 
 			g.DrawImage(icons.Images[e.Index], destRect, srcRect, GraphicsUnit.Pixel);
 
@@ -639,12 +641,12 @@ public class ListBoxEx : ListBox
 			}
 			else if (iconAlign.ToString().IndexOf("Top") > -1)
 			{
-				bounds0.Y += h + iconSpacing;
-				bounds0.Height -= h + iconSpacing;
+				bounds0.Y += destRect.Height + iconSpacing;
+				bounds0.Height -= destRect.Height + iconSpacing;
 			}
 			else if (iconAlign.ToString().IndexOf("Bottom") > -1)
 			{
-				bounds0.Height -= h + iconSpacing;
+				bounds0.Height -= destRect.Height + iconSpacing;
 			}
 		}
 
@@ -661,7 +663,7 @@ public class ListBoxEx : ListBox
 			if (textAlign.ToString().IndexOf("Bottom") > -1) stringFormat.LineAlignment = StringAlignment.Far;
 			if (!textWrap) stringFormat.FormatFlags = StringFormatFlags.NoWrap;
 			if (textEllipsis) stringFormat.Trimming = StringTrimming.EllipsisCharacter;
-			g.DrawString(itemText, (e.Font != null) ? e.Font : new Font(Font.Name, Font.Size), new SolidBrush(foreColorCur), bounds0, stringFormat);
+			using (SolidBrush brush = new SolidBrush(foreColorCur)) g.DrawString(itemText, (e.Font != null) ? e.Font : new Font(Font.Name, Font.Size), brush, bounds0, stringFormat);
 		}
 
 		// --------------------------------
@@ -674,6 +676,7 @@ public class ListBoxEx : ListBox
 		// Copies the finished item to the screen in one step.
 		e.Graphics.DrawImage(backBuffer, e.Bounds.Left, e.Bounds.Top);
 		g.Dispose();
+		backBuffer.Dispose();
 	}
 
 	protected override void OnMouseClick(MouseEventArgs e)
@@ -686,7 +689,7 @@ public class ListBoxEx : ListBox
 		// toggles the check.
 		if (checkOnClick || (index == _lastSelected))
 		{
-			if (CheckedIndices.IndexOf(SelectedIndex) == -1)
+			if (CheckedIndices.IndexOf(index) == -1)
 			{
 				CheckedIndices.Add(index);
 				CheckedItems.Add(Items[index]);

@@ -43,8 +43,9 @@ public class NumericUpDownEx : NumericUpDown
 		}
 		else
 		{
-			// With buttons hidden the text box is still narrowed by the button width.
-			Controls[1].Width = Width - Controls[0].Width - 4;
+			// With buttons hidden the text part spans the whole width too, so no gap is left where
+			// the buttons were.
+			Controls[1].Width = Width - 4;
 		}
 	}
 }

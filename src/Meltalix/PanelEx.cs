@@ -79,6 +79,18 @@ public class PanelEx : System.Windows.Forms.Panel
     this.bmp = (Bitmap) null;
   }
 
+  protected override void Dispose(bool disposing)
+  {
+    // The buffer is released with the panel, so only a panel that is never disposed leaves it to
+    // the finalizer.
+    if (disposing)
+    {
+      this.bg.Dispose();
+      this.bmp.Dispose();
+    }
+    base.Dispose(disposing);
+  }
+
   public BorderStyle BorderStyle
   {
     get => this._borderStyle;
@@ -706,6 +718,7 @@ public class PanelEx : System.Windows.Forms.Panel
         }
         break;
     }
+    pen.Dispose();
     return r;
   }
 
@@ -717,7 +730,7 @@ public class PanelEx : System.Windows.Forms.Panel
   {
     this.bg.ResetClip();
     string str;
-    Rectangle rectangle1 = new Rectangle(0, 0, this.Width, this.Height);
+    Rectangle rectangle1 = new Rectangle(0, 0, this.ClientSize.Width, this.ClientSize.Height);
     this.bg.FillRectangle((Brush) new SolidBrush(this.BackColor), rectangle1);
 
     if (this.BoxShadow)
@@ -730,23 +743,23 @@ public class PanelEx : System.Windows.Forms.Panel
       {
         case TBoxShadowPosition.Left:
           angle = 180f;
-          rect = new Rectangle(0, 0, this.BoxShadowWidth, this.Height);
-          rectangle1 = new Rectangle(this.BoxShadowWidth, 0, this.Width - this.BoxShadowWidth, this.Height);
+          rect = new Rectangle(0, 0, this.BoxShadowWidth, this.ClientSize.Height);
+          rectangle1 = new Rectangle(this.BoxShadowWidth, 0, this.ClientSize.Width - this.BoxShadowWidth, this.ClientSize.Height);
           break;
         case TBoxShadowPosition.Right:
           angle = 0.0f;
-          rect = new Rectangle(this.Width - this.BoxShadowWidth, 0, this.BoxShadowWidth, this.Height);
-          rectangle1 = new Rectangle(0, 0, this.Width - this.BoxShadowWidth, this.Height);
+          rect = new Rectangle(this.ClientSize.Width - this.BoxShadowWidth, 0, this.BoxShadowWidth, this.ClientSize.Height);
+          rectangle1 = new Rectangle(0, 0, this.ClientSize.Width - this.BoxShadowWidth, this.ClientSize.Height);
           break;
         case TBoxShadowPosition.Top:
           angle = 270f;
-          rect = new Rectangle(0, 0, this.Width, this.BoxShadowWidth);
-          rectangle1 = new Rectangle(0, this.BoxShadowWidth, this.Width, this.Height - this.BoxShadowWidth);
+          rect = new Rectangle(0, 0, this.ClientSize.Width, this.BoxShadowWidth);
+          rectangle1 = new Rectangle(0, this.BoxShadowWidth, this.ClientSize.Width, this.ClientSize.Height - this.BoxShadowWidth);
           break;
         default:
           angle = 90f;
-          rect = new Rectangle(0, this.Height - this.BoxShadowWidth, this.Width, this.BoxShadowWidth);
-          rectangle1 = new Rectangle(0, 0, this.Width, this.Height - this.BoxShadowWidth);
+          rect = new Rectangle(0, this.ClientSize.Height - this.BoxShadowWidth, this.ClientSize.Width, this.BoxShadowWidth);
+          rectangle1 = new Rectangle(0, 0, this.ClientSize.Width, this.ClientSize.Height - this.BoxShadowWidth);
           break;
       }
       LinearGradientBrush linearGradientBrush = new LinearGradientBrush(rect, this._boxShadowColorStart, this._boxShadowColorEnd, angle);

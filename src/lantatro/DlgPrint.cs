@@ -75,12 +75,15 @@ namespace lantatro
             btnSetPrinter.Text = printerSettings.PrinterName;
 
             // Preview setup is delayed 1 s so the form's opening animation can finish first. The
-            // worker thread hands the assignments to the UI thread, which owns the preview.
+            // worker thread hands the assignments to the UI thread, which owns the preview; a
+            // dialog closed within that second has no window left, and nothing is handed over.
+            // "Drucken" waits for the document.
+            btnPrint.Enabled = false;
             System.Threading.Thread thread = new System.Threading.Thread(() =>
             {
                 // Delay for formsanimation to finish
                 System.Threading.Thread.Sleep(1000);
-                Invoke((MethodInvoker)(() =>
+                if (IsHandleCreated) Invoke((MethodInvoker)(() =>
                 {
                     ppcViewer.Document = printDoc;
                     // Points the document at the dialog's own PrinterSettings, so a printer picked
@@ -89,6 +92,7 @@ namespace lantatro
                     printDialog.Document = ppcViewer.Document;
                     // Mono's Document setter does not redraw the preview, as .NET's does.
                     ppcViewer.InvalidatePreview();
+                    btnPrint.Enabled = true;
                 }));
             });
             thread.Start();
@@ -160,9 +164,9 @@ namespace lantatro
                 case "btnSetPrinter":
                     if (printDialog.ShowDialog() == DialogResult.OK)
                     {
-                        // Reads the name back from the document's settings, which are the same
-                        // object the print dialog edited.
-                        btnSetPrinter.Text = ppcViewer.Document.PrinterSettings.PrinterName;
+                        // Reads the name back from the dialog's own settings, the object the print
+                        // dialog edited and the document uses, also before the document is there.
+                        btnSetPrinter.Text = printerSettings.PrinterName;
                         Parallel.Invoke(() => { ppcViewer.InvalidatePreview(); });
                     }
                     break;

@@ -67,8 +67,8 @@ public class TCategory : IEquatable<TCategory>, IComparable<TCategory>
             return name.CompareTo(compare.name);
     }
     /// <summary>
-    /// The hash is the id, but equality compares names, so two categories with the same name and
-    /// different ids are equal yet hash differently; both are -1 until an id is set.
+    /// The hash is the id, and equality compares ids too, so two categories with the same name
+    /// stay apart; both are -1 until an id is set.
     /// </summary>
     public override int GetHashCode()
     {
@@ -77,8 +77,8 @@ public class TCategory : IEquatable<TCategory>, IComparable<TCategory>
     public bool Equals(TCategory other)
     {
         if (other == null) return false;
-        // Equality is by name only, so name must be set before comparing, or this throws.
-        return (name.Equals(other.name));
+        // Equality is by id, the key the data file refers to a category by.
+        return (id == other.id);
     }
 
     public void AddWare(TWare _ware)
@@ -182,8 +182,8 @@ public class TClient : IEquatable<TClient>, IComparable<TClient>
             return FullName.CompareTo(compare.FullName);
     }
     /// <summary>
-    /// As with categories, the hash uses the id while equality uses FullName, so hashed collections
-    /// can treat equal clients as distinct.
+    /// As with categories, the hash and equality both use the id, so two clients of the same name
+    /// stay apart.
     /// </summary>
     public override int GetHashCode()
     {
@@ -192,7 +192,7 @@ public class TClient : IEquatable<TClient>, IComparable<TClient>
     public bool Equals(TClient other)
     {
         if (other == null) return false;
-        return (FullName.Equals(other.FullName));
+        return (id == other.id);
     }
 
     private void UpdateImage()
@@ -298,6 +298,7 @@ public class TClients
             // the current direction and moves the glyph there.
             if (sortColumn == column)
                 sortAscending = !sortAscending;
+            sortColumn.HeaderCell.SortGlyphDirection = SortOrder.None;
             sortColumn = column;
         }
         // A null column re-sorts by the stored column and direction, which restores the order

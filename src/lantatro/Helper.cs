@@ -11,8 +11,8 @@ namespace lantatro
     #region inches <> mms functions
     public static int HZ(double v)
     {
-      // Divides millimetres by 0.0254 and rounds up, so 25.4 mm gives 1000 hundredths of an inch.
-      return (int)Math.Ceiling(v / 2.54E-002);
+      // Divides millimetres by 0.254 and rounds up, so 25.4 mm gives 100 hundredths of an inch.
+      return (int)Math.Ceiling(v / 2.54E-001);
     }
     public static System.Drawing.Printing.Margins HZ(double _l, double _r, double _t, double _b)
     {

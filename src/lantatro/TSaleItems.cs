@@ -112,6 +112,7 @@ namespace lantatro
                 if (sortColumn == column) {
                     sortAscending = !sortAscending;
                 }
+                sortColumn.HeaderCell.SortGlyphDirection = SortOrder.None;
                 sortColumn = column;
             }
 

@@ -73,8 +73,8 @@ namespace lantatro
             get { return price.ToString("C"); }
         }
         /// <summary>
-        /// Two wares count as equal by name alone, while GetHashCode uses the Id. Equal names with
-        /// different Ids therefore give different hash codes, which hashed collections depend on.
+        /// Two wares count as equal by their Id, which GetHashCode uses too, so two articles of the
+        /// same name stay apart, for example when one of them is removed from a list.
         /// </summary>
         public override bool Equals(object? _obj)
         {
@@ -104,7 +104,7 @@ namespace lantatro
         public bool Equals(TWare? other)
         {
             if (other == null) return false;
-            return (this.name.Equals(other.name));
+            return (this.id == other.id);
         }
 
         public TreeNode? NodeWare;

@@ -111,6 +111,7 @@ namespace lantatro
                 if (sortColumn == column)
                     sortAscending = !sortAscending;
 
+                sortColumn.HeaderCell.SortGlyphDirection = SortOrder.None;
                 sortColumn = column;
             }
 

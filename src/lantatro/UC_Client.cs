@@ -1002,6 +1002,7 @@ namespace lantatro
 				Color.FromArgb(175, 255, 255, 255),
 				270f);
 			e.Graphics.FillRectangle(b,r);
+			b.Dispose();
 		}
 
 		private void tvClients_DrawNode(object sender, DrawTreeNodeEventArgs e)
@@ -1196,8 +1197,9 @@ namespace lantatro
 
 		private void ToolBarButton_Click(object sender, System.EventArgs e)
 		{
-			ToolStripButton b=sender as ToolStripButton;
-			if ((sender as ToolStripButton).Name=="tsbAddClient")
+			// The separator's Click is wired here too; its name matches no case below.
+			ToolStripItem b=sender as ToolStripItem;
+			if (b.Name=="tsbAddClient")
 			{
 				// The Add buttons work as toggles. A second click while adding cancels and
 				// restores the selected node's view.

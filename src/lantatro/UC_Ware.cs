@@ -129,6 +129,7 @@ public class UC_Ware : UserControl
 		Rectangle rect = tsWare.Bounds;
 		LinearGradientBrush br = new LinearGradientBrush(rect, Color.FromArgb(255, 176, 196, 222), Color.FromArgb(175, 255, 255, 255), 270f);
 		e.Graphics.FillRectangle(br, rect);
+		br.Dispose();
 	}
 
 	private void tvWare_EnabledChanged(object sender, EventArgs e)

@@ -120,7 +120,7 @@ static class App
         Find<TextBox>(form.panClient, "tbFirstname").Text = first;
         Find<TextBox>(form.panClient, "tbLastname").Text = last;
         Click(form.panClient.tsClient, "tsbSave");
-        return Clients(form).Single(c => c.FirstName == first && c.LastName == last);
+        return Clients(form).Single(c => c.FirstName == first && c.LastName == last && c.Id == form.daten.Clients.LastClientID);
     }
 
     /// <summary>
@@ -132,7 +132,7 @@ static class App
         Click(form.panWare.tsWare, "tsbAddGroup");
         Find<TextBox>(form.panWare, "tbGroups").Text = name;
         Click(form.panWare.tsWare, "tsbSave");
-        return (TCategory)form.panWare.tvWare.Nodes.Cast<TreeNode>().Single(n => n.Text == name).Tag;
+        return (TCategory)form.panWare.tvWare.Nodes.Cast<TreeNode>().Single(n => n.Text == name && ((TCategory)n.Tag).Id == form.daten.Categories.LastID).Tag;
     }
 
     /// <summary>

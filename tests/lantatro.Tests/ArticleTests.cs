@@ -40,6 +40,10 @@ public class ArticleTests
 
             App.Select(kosmetik.NodeCategory);
             Assert.False(page.tsWare.Items["tsbDelGroup"].Enabled);
+            TCategory namesake = App.AddGroup(form, "Kosmetik");
+            App.Select(namesake.NodeCategory);
+            App.Answer(DialogResult.Yes, () => App.Click(page.tsWare, "tsbDelGroup"));
+            Assert.Same(kosmetik, form.panClient.cbGroups.Items.Cast<TCategory>().Single(c => c.Name == "Kosmetik"));
             App.Click(form.tsMain, "btnSave");
             App.Close(form);
 
@@ -88,6 +92,10 @@ public class ArticleTests
 
             App.Click(form.tsMain, "btnWares");
             App.Click(form.tsMain, "btnArticle");
+            TWare namesake = App.AddWare(form, kosmetik, "Nacken", 35f);
+            App.Select(namesake.NodeWare);
+            App.Answer(DialogResult.Yes, () => App.Click(page.tsWare, "tsbDelWare"));
+            Assert.Same(neck, form.daten.Wares.FromId(neck.Id));
             App.Select(neck.NodeWare);
             App.Answer(DialogResult.Yes, () => App.Click(page.tsWare, "tsbDelWare"));
             Assert.Empty(massage.NodeCategory.Nodes);

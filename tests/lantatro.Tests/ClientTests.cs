@@ -21,6 +21,7 @@ public class ClientTests
             Assert.True(form.btnSave.Enabled);
 
             App.Select(berg.NodeClient);
+            page.tsClient.Items["tsbSeparator"].PerformClick();
             App.Find<TextBox>(page, "tbLastname").Text = "Zahn";
             App.Find<TextBox>(page, "tbPlace").Text = "Köln";
             App.Click(page.tsClient, "tsbSave");
@@ -67,6 +68,11 @@ public class ClientTests
             App.AddSale(form, client, ware, 1, 0f, DateTime.Today);
             App.Select(client.NodeClient);
             Assert.False(form.panClient.tsClient.Items["tsbDelClient"].Enabled);
+
+            TClient namesake = App.AddClient(form, "Anna", "Berg");
+            App.Select(namesake.NodeClient);
+            App.Answer(DialogResult.Yes, () => App.Click(form.panClient.tsClient, "tsbDelClient"));
+            Assert.Same(client, App.Clients(form).Single());
             App.Close(form);
         });
     }

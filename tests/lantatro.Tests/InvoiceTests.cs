@@ -67,4 +67,27 @@ public class InvoiceTests
             App.Close(form);
         });
     }
+
+    [Fact]
+    public void PrintWaitsForThePreviewAndAQuicklyClosedDialogDoesNoHarm()
+    {
+        App.Run(() =>
+        {
+            App.Clean();
+            F_LANTATRO form = App.Start();
+            TClient client = App.AddClient(form, "Anna", "Berg");
+            TSaleItem line = App.AddSale(form, client, App.AddWare(form, App.AddGroup(form, "Massage"), "Rücken", 50f), 1, 0f, DateTime.Today);
+            App.Select(line.Sale.NodeSale);
+            bool printEnabled = true;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) => { timer.Stop(); printEnabled = App.Find<Button>(form.dlgPrint, "btnPrint").Enabled; form.dlgPrint.Close(); };
+            timer.Start();
+            App.Click(form.panClient.tsClient, "tsbMakeInvoice");
+            timer.Dispose();
+            Assert.False(printEnabled);
+            App.Pump(1500);
+            Assert.Null(form.dlgPrint.ppcViewer.Document);
+            App.Close(form);
+        });
+    }
 }

@@ -40,6 +40,8 @@ public class ListTests
             ClickHeader(grid, "colPlace");
             Assert.Equal(new[] { "Adler, Max", "Christ, Eva", "Berg, Anna" }, Column(grid, "colClient"));
             Assert.Equal(SortOrder.Descending, grid.Columns["colPlace"].HeaderCell.SortGlyphDirection);
+            ClickHeader(grid, "colClient");
+            Assert.Equal(SortOrder.None, grid.Columns["colPlace"].HeaderCell.SortGlyphDirection);
 
             ((ToolStripMenuItem)form.panClients.ddColumn.DropDownItems["tsmPlace"]).PerformClick();
             Assert.False(grid.Columns["colPlace"].Visible);
@@ -70,6 +72,8 @@ public class ListTests
             Assert.Equal("20,00 €", Column(grid, "colPrice")[0]);
             ClickHeader(grid, "colPrice");
             Assert.Equal(new[] { "Maske", "Rücken", "Nacken" }, Column(grid, "colWare"));
+            ClickHeader(grid, "colWare");
+            Assert.Equal(SortOrder.None, grid.Columns["colPrice"].HeaderCell.SortGlyphDirection);
 
             ((ToolStripMenuItem)form.panWares.ddColumn.DropDownItems["tsmDescription"]).PerformClick();
             Assert.False(grid.Columns["colDescription"].Visible);
@@ -107,6 +111,8 @@ public class ListTests
             ClickHeader(grid, "colCount");
             Assert.Equal(new[] { "Adler, Max", "Berg, Anna", "Berg, Anna" }, Column(grid, "colClient"));
             Assert.Equal(new[] { "02.03.2026", "05.01.2026", "02.03.2026" }, Column(grid, "colDate"));
+            ClickHeader(grid, "colDate");
+            Assert.Equal(SortOrder.None, grid.Columns["colCount"].HeaderCell.SortGlyphDirection);
             App.Close(form);
         });
     }

@@ -55,6 +55,14 @@ public class MeltalixTests
             panel.TextStyle = TTextStyle.Inner;
             panel.BackColor = Color.Gray;
             Assert.True(Count(Color.White) > 20);
+
+            panel.BevelOuter = TBevelStyle.Single;
+            panel.BorderStyle = BorderStyle.FixedSingle;
+            App.Pump(100);
+            bitmap = Render(panel);
+            Assert.Equal(new Size(98, 58), panel.ClientSize);
+            Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(97, 20).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(50, 57).ToArgb());
             form.Close();
         });
     }
@@ -130,10 +138,10 @@ public class MeltalixTests
             Form form = new Form();
             form.Controls.Add(list);
             form.Show();
-            void Click(int index)
+            void Click(int index, int selected = -2)
             {
                 Rectangle item = list.GetItemRectangle(index);
-                list.SelectedIndex = index;
+                list.SelectedIndex = selected == -2 ? index : selected;
                 typeof(ListBoxEx).GetMethod("OnMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, item.X + 5, item.Y + 5, 0) });
             }
@@ -146,8 +154,39 @@ public class MeltalixTests
             Click(2);
             Click(1);
             Assert.Equal(new[] { 2 }, list.CheckedIndices);
+            Click(2, 0);
+            Assert.Empty(list.CheckedIndices);
+            list.CheckedIndices.Add(0);
+            Assert.Equal(new object[] { "eins" }, list.CheckedItems);
             list.CheckBox = false;
             Assert.Empty(list.CheckedItems);
+            form.Close();
+        });
+    }
+
+    [Fact]
+    public void ListBoxExDrawsTheHoveredItemHotOnlyWithHotTracking()
+    {
+        App.Run(() =>
+        {
+            ListBoxEx list = new ListBoxEx { Size = new Size(100, 100), BackColor = Color.White, BackColorHot = Color.Red };
+            list.Items.Add("eins");
+            Form form = new Form();
+            form.Controls.Add(list);
+            form.Show();
+            Rectangle item = list.GetItemRectangle(0);
+            System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            typeof(ListBoxEx).GetMethod("OnMouseMove", flags).Invoke(list, new object[] { new MouseEventArgs(MouseButtons.None, 0, item.X + 5, item.Y + 5, 0) });
+            Color Drawn()
+            {
+                using Bitmap bitmap = new Bitmap(item.Width, item.Height);
+                using (Graphics g = Graphics.FromImage(bitmap))
+                    typeof(ListBoxEx).GetMethod("OnDrawItem", flags).Invoke(list, new object[] { new DrawItemEventArgs(g, list.Font, new Rectangle(Point.Empty, item.Size), 0, DrawItemState.None) });
+                return bitmap.GetPixel(1, 1);
+            }
+            Assert.Equal(Color.Red.ToArgb(), Drawn().ToArgb());
+            list.HotTracking = false;
+            Assert.Equal(Color.White.ToArgb(), Drawn().ToArgb());
             form.Close();
         });
     }
@@ -163,6 +202,8 @@ public class MeltalixTests
             form.Show();
             number.ShowButtons = false;
             Assert.False(number.Controls[0].Visible);
+            number.Width = 150;
+            Assert.Equal(146, number.Controls[1].Width);
             number.ShowButtons = true;
             Assert.True(number.Controls[0].Visible);
             form.Close();

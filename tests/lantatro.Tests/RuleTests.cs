@@ -15,6 +15,12 @@ public class RuleTests
     }
 
     [Fact]
+    public void MarginsInMillimetresBecomeHundredthsOfAnInch()
+    {
+        Assert.Equal(new System.Drawing.Printing.Margins(100, 40, 50, 4), Helper.HZ(25.4, 10, 12.7, 1));
+    }
+
+    [Fact]
     public void InvoiceNumberIsYearMonthAndPaddedSaleId()
     {
         Assert.Equal("230500042", new TSale(null) { Id = 42, Date = new DateTime(2023, 5, 17) }.InvoiceNrS);
