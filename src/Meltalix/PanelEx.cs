@@ -730,8 +730,8 @@ public class PanelEx : System.Windows.Forms.Panel
   {
     this.bg.ResetClip();
     string str;
-    Rectangle rectangle1 = new Rectangle(0, 0, this.ClientSize.Width, this.ClientSize.Height);
-    this.bg.FillRectangle((Brush) new SolidBrush(this.BackColor), rectangle1);
+    Rectangle area = new Rectangle(0, 0, this.ClientSize.Width, this.ClientSize.Height);
+    this.bg.FillRectangle((Brush) new SolidBrush(this.BackColor), area);
 
     if (this.BoxShadow)
     {
@@ -744,22 +744,22 @@ public class PanelEx : System.Windows.Forms.Panel
         case TBoxShadowPosition.Left:
           angle = 180f;
           rect = new Rectangle(0, 0, this.BoxShadowWidth, this.ClientSize.Height);
-          rectangle1 = new Rectangle(this.BoxShadowWidth, 0, this.ClientSize.Width - this.BoxShadowWidth, this.ClientSize.Height);
+          area = new Rectangle(this.BoxShadowWidth, 0, this.ClientSize.Width - this.BoxShadowWidth, this.ClientSize.Height);
           break;
         case TBoxShadowPosition.Right:
           angle = 0.0f;
           rect = new Rectangle(this.ClientSize.Width - this.BoxShadowWidth, 0, this.BoxShadowWidth, this.ClientSize.Height);
-          rectangle1 = new Rectangle(0, 0, this.ClientSize.Width - this.BoxShadowWidth, this.ClientSize.Height);
+          area = new Rectangle(0, 0, this.ClientSize.Width - this.BoxShadowWidth, this.ClientSize.Height);
           break;
         case TBoxShadowPosition.Top:
           angle = 270f;
           rect = new Rectangle(0, 0, this.ClientSize.Width, this.BoxShadowWidth);
-          rectangle1 = new Rectangle(0, this.BoxShadowWidth, this.ClientSize.Width, this.ClientSize.Height - this.BoxShadowWidth);
+          area = new Rectangle(0, this.BoxShadowWidth, this.ClientSize.Width, this.ClientSize.Height - this.BoxShadowWidth);
           break;
         default:
           angle = 90f;
           rect = new Rectangle(0, this.ClientSize.Height - this.BoxShadowWidth, this.ClientSize.Width, this.BoxShadowWidth);
-          rectangle1 = new Rectangle(0, 0, this.ClientSize.Width, this.ClientSize.Height - this.BoxShadowWidth);
+          area = new Rectangle(0, 0, this.ClientSize.Width, this.ClientSize.Height - this.BoxShadowWidth);
           break;
       }
       LinearGradientBrush linearGradientBrush = new LinearGradientBrush(rect, this._boxShadowColorStart, this._boxShadowColorEnd, angle);
@@ -768,12 +768,12 @@ public class PanelEx : System.Windows.Forms.Panel
 
     // After a box shadow is drawn, the gradient covers only the rest of the control. The try/catch
     // skips the gradient if the brush cannot be built, for example from a degenerate rectangle.
-    if (this._gradientShow && rectangle1.Width > 0 && rectangle1.Height > 0)
+    if (this._gradientShow && area.Width > 0 && area.Height > 0)
     {
       try
       {
-        LinearGradientBrush linearGradientBrush = new LinearGradientBrush(rectangle1, this._gradientColorStart, this._gradientColorEnd, (float) this._gradientAngle);
-        this.bg.FillRectangle((Brush) linearGradientBrush, rectangle1);
+        LinearGradientBrush linearGradientBrush = new LinearGradientBrush(area, this._gradientColorStart, this._gradientColorEnd, (float) this._gradientAngle);
+        this.bg.FillRectangle((Brush) linearGradientBrush, area);
       }
       catch
       {
@@ -782,7 +782,7 @@ public class PanelEx : System.Windows.Forms.Panel
     // Borders are nested from the outside in: BevelKind, then BevelOuter, then BevelDistance, then
     // BevelInner. Each one returns the rectangle that is left over for the next. Changing this
     // order changes the layout.
-    Rectangle r = rectangle1;
+    Rectangle r = area;
     if (this._bevelKind != TBevelStyle.None)
       r = this.DrawBorder(this.bg, r, this._bevelKind, this._bevelKindEdges, this._bevelKindWidth, this._bevelKindColor);
     if (this._bevelOuter != TBevelStyle.None)
@@ -791,85 +791,85 @@ public class PanelEx : System.Windows.Forms.Panel
     r.Inflate(-this._bevelDistance, -this._bevelDistance);
     if (this._bevelInner != TBevelStyle.None)
       r = this.DrawBorder(this.bg, r, this._bevelInner, this._bevelInnerEdges, this._bevelInnerWidth, this._bevelInnerColor);
-    rectangle1 = r;
-    rectangle1.X += this.Padding.Left;
-    rectangle1.Y += this.Padding.Top;
-    rectangle1.Width -= this.Padding.Right + this.Padding.Left;
-    rectangle1.Height -= this.Padding.Bottom + this.Padding.Top;
+    area = r;
+    area.X += this.Padding.Left;
+    area.Y += this.Padding.Top;
+    area.Width -= this.Padding.Right + this.Padding.Left;
+    area.Height -= this.Padding.Bottom + this.Padding.Top;
     // The clip keeps the image and the text inside the padded content area, so an oversized image
     // cannot paint over the bevels.
-    this.bg.SetClip(rectangle1);
+    this.bg.SetClip(area);
     if (this._image != null)
     {
-      Rectangle rectangle2 = new Rectangle(0, 0, this._imageSize.Width, this._imageSize.Height);
+      Rectangle imageBounds = new Rectangle(0, 0, this._imageSize.Width, this._imageSize.Height);
       // In ImageSize, -1 means fill the content area and 0 means take the image's own size. With
       // -1 by -1 and ImageProportional set, the image is fitted inside the area. For example, a
       // 200x100 image in a 100x100 area gives 100x50.
-      if (rectangle2.Width == -1 && rectangle2.Height == -1)
+      if (imageBounds.Width == -1 && imageBounds.Height == -1)
       {
         if (this._imageProportional)
         {
-          float num1 = (float) this._image.Width / (float) this._image.Height;
-          float num2 = (float) rectangle1.Width / (float) rectangle1.Height;
-          if (num1 < num2)
+          float imageRatio = (float) this._image.Width / (float) this._image.Height;
+          float areaRatio = (float) area.Width / (float) area.Height;
+          if (imageRatio < areaRatio)
           {
-            rectangle2.Width = this._image.Width * rectangle1.Height / this._image.Height;
-            rectangle2.Height = rectangle1.Height;
+            imageBounds.Width = this._image.Width * area.Height / this._image.Height;
+            imageBounds.Height = area.Height;
           }
           else
           {
-            rectangle2.Width = rectangle1.Width;
-            rectangle2.Height = this._image.Height * rectangle1.Width / this._image.Width;
+            imageBounds.Width = area.Width;
+            imageBounds.Height = this._image.Height * area.Width / this._image.Width;
           }
         }
         else
         {
-          rectangle2.Width = rectangle1.Width;
-          rectangle2.Height = rectangle1.Height;
+          imageBounds.Width = area.Width;
+          imageBounds.Height = area.Height;
         }
       }
       // With -1 by 0, the width stretches to the content area and the height keeps the aspect
       // ratio. For example, a 200x100 image in an area 300 wide becomes 300x150.
-      if (rectangle2.Width == -1 && rectangle2.Height == 0)
+      if (imageBounds.Width == -1 && imageBounds.Height == 0)
       {
-        rectangle2.Width = rectangle1.Width;
-        double num = (double) rectangle1.Width / (double) this._image.Width;
-        rectangle2.Height = (int) Math.Round((double) this._image.Height * num);
+        imageBounds.Width = area.Width;
+        double factor = (double) area.Width / (double) this._image.Width;
+        imageBounds.Height = (int) Math.Round((double) this._image.Height * factor);
       }
-      if (rectangle2.Width == 0 && rectangle2.Height == -1)
+      if (imageBounds.Width == 0 && imageBounds.Height == -1)
       {
-        rectangle2.Height = rectangle1.Height;
-        double num = (double) rectangle1.Height / (double) this._image.Height;
-        rectangle2.Width = (int) Math.Round((double) this._image.Width * num);
+        imageBounds.Height = area.Height;
+        double factor = (double) area.Height / (double) this._image.Height;
+        imageBounds.Width = (int) Math.Round((double) this._image.Width * factor);
       }
       // With 0 by 0, the image is drawn at its own pixel size.
-      if (rectangle2.Width == 0 && rectangle2.Height == 0)
+      if (imageBounds.Width == 0 && imageBounds.Height == 0)
       {
-        rectangle2.Width = this._image.Width;
-        rectangle2.Height = this._image.Height;
+        imageBounds.Width = this._image.Width;
+        imageBounds.Height = this._image.Height;
       }
       // When only one side is given as a positive size, the other side follows the image's aspect
       // ratio. For example, a height of 50 on a 200x100 image gives a width of 100.
-      if (rectangle2.Width == 0 && rectangle2.Height > 0)
+      if (imageBounds.Width == 0 && imageBounds.Height > 0)
       {
-        double num = (double) this._imageSize.Height / (double) this._image.Height;
-        rectangle2.Width = (int) Math.Round((double) this._image.Width * num);
+        double factor = (double) this._imageSize.Height / (double) this._image.Height;
+        imageBounds.Width = (int) Math.Round((double) this._image.Width * factor);
       }
-      if (rectangle2.Width > 0 && rectangle2.Height == 0)
+      if (imageBounds.Width > 0 && imageBounds.Height == 0)
       {
-        double num = (double) this._imageSize.Width / (double) this._image.Width;
-        rectangle2.Height = (int) Math.Round((double) this._image.Height * num);
+        double factor = (double) this._imageSize.Width / (double) this._image.Width;
+        imageBounds.Height = (int) Math.Round((double) this._image.Height * factor);
       }
       str = this._imageAlignment.ToString();
       // The image's X and Y come from the alignment enum's name, so Left, Center and Right select
       // the X, and Top and Middle select the Y. Any other name falls through to the right edge or
       // the bottom edge. Renaming or localizing the enum names would change where the image lands.
-      rectangle2.X = str.IndexOf("Left") <= -1 ? (str.IndexOf("Center") <= -1 ? rectangle1.Right - rectangle2.Width : rectangle1.X + (rectangle1.Right - rectangle1.Left) / 2 - rectangle2.Width / 2) : rectangle1.X;
-      rectangle2.Y = str.IndexOf("Top") <= -1 ? (str.IndexOf("Middle") <= -1 ? rectangle1.Bottom - rectangle2.Height : rectangle1.Y + (rectangle1.Bottom - rectangle1.Top) / 2 - rectangle2.Height / 2) : rectangle1.Y;
-      Rectangle rectangle3 = rectangle2;
+      imageBounds.X = str.IndexOf("Left") <= -1 ? (str.IndexOf("Center") <= -1 ? area.Right - imageBounds.Width : area.X + (area.Right - area.Left) / 2 - imageBounds.Width / 2) : area.X;
+      imageBounds.Y = str.IndexOf("Top") <= -1 ? (str.IndexOf("Middle") <= -1 ? area.Bottom - imageBounds.Height : area.Y + (area.Bottom - area.Top) / 2 - imageBounds.Height / 2) : area.Y;
+      Rectangle imageArea = imageBounds;
       if (this._imageBevel != TBevelStyle.None)
-        rectangle3 = this.DrawBorder(this.bg, rectangle2, this._imageBevel, this._imageBevelEdges, this._imageBevelWidth, this._imageBevelColor);
-      this.bg.DrawImage(this._image, rectangle3);
+        imageArea = this.DrawBorder(this.bg, imageBounds, this._imageBevel, this._imageBevelEdges, this._imageBevelWidth, this._imageBevelColor);
+      this.bg.DrawImage(this._image, imageArea);
       // The image's space is reserved here so the caption lays out beside it or below it.
       str = this._imageAlignment.ToString();
       // The image's bounds are removed from the text area on one axis only. Left and Right
@@ -877,15 +877,15 @@ public class PanelEx : System.Windows.Forms.Panel
       // a gap of 5 shrinks the width by 37. Center alignments take away its height instead, and
       // only for Top or Bottom.
       if (str.IndexOf("Left") > -1)
-        rectangle1.X += rectangle2.Width + this._imageGap;
+        area.X += imageBounds.Width + this._imageGap;
       if (str.IndexOf("Right") > -1 || str.IndexOf("Left") > -1)
-        rectangle1.Width -= rectangle2.Width + this._imageGap;
+        area.Width -= imageBounds.Width + this._imageGap;
       if (str.IndexOf("Right") == -1 && str.IndexOf("Left") == -1)
       {
         if (str.IndexOf("Top") > -1)
-          rectangle1.Y += rectangle2.Height + this._imageGap;
+          area.Y += imageBounds.Height + this._imageGap;
         if (str.IndexOf("Bottom") > -1 || str.IndexOf("Top") > -1)
-          rectangle1.Height -= rectangle2.Height + this._imageGap;
+          area.Height -= imageBounds.Height + this._imageGap;
       }
     }
 
@@ -893,10 +893,10 @@ public class PanelEx : System.Windows.Forms.Panel
     {
       // TextPadding is applied on top of Padding, inside whatever the image has left.
       str = this._textAlignment.ToString();
-      rectangle1.X += this._textPadding.Left;
-      rectangle1.Y += this._textPadding.Top;
-      rectangle1.Width -= this._textPadding.Right + this._textPadding.Left;
-      rectangle1.Height -= this._textPadding.Bottom + this._textPadding.Top;
+      area.X += this._textPadding.Left;
+      area.Y += this._textPadding.Top;
+      area.Width -= this._textPadding.Right + this._textPadding.Left;
+      area.Height -= this._textPadding.Bottom + this._textPadding.Top;
       StringFormat stringFormat = new StringFormat();
       stringFormat.Trimming = StringTrimming.EllipsisCharacter;
       if (str.IndexOf("Center") > -1)
@@ -911,38 +911,38 @@ public class PanelEx : System.Windows.Forms.Panel
       // and then restored, so the later passes still start from the same origin.
       if (this._textShadow)
       {
-        rectangle1.Offset(this._textShadowWidth, this._textShadowWidth);
-        this.bg.DrawString(this.Text, this.Font, (Brush) new SolidBrush(this._textShadowColor), (RectangleF) rectangle1, stringFormat);
-        rectangle1.Offset(-this._textShadowWidth, -this._textShadowWidth);
+        area.Offset(this._textShadowWidth, this._textShadowWidth);
+        this.bg.DrawString(this.Text, this.Font, (Brush) new SolidBrush(this._textShadowColor), (RectangleF) area, stringFormat);
+        area.Offset(-this._textShadowWidth, -this._textShadowWidth);
       }
       // Outer draws white up-left and black down-right. Inner swaps the two colors. The pair of
       // offsets gives a net zero move, leaving the rectangle back at its origin.
       if (this._textStyle == TTextStyle.Outer || this._textStyle == TTextStyle.Inner)
       {
         SolidBrush solidBrush = new SolidBrush(this._textStyle == TTextStyle.Outer ? Color.White : Color.Black);
-        rectangle1.Offset(-1, -1);
-        this.bg.DrawString(this.Text, this.Font, (Brush) solidBrush, (RectangleF) rectangle1, stringFormat);
+        area.Offset(-1, -1);
+        this.bg.DrawString(this.Text, this.Font, (Brush) solidBrush, (RectangleF) area, stringFormat);
         solidBrush = new SolidBrush(this._textStyle == TTextStyle.Outer ? Color.Black : Color.White);
-        rectangle1.Offset(2, 2);
-        this.bg.DrawString(this.Text, this.Font, (Brush) solidBrush, (RectangleF) rectangle1, stringFormat);
-        rectangle1.Offset(-1, -1);
+        area.Offset(2, 2);
+        this.bg.DrawString(this.Text, this.Font, (Brush) solidBrush, (RectangleF) area, stringFormat);
+        area.Offset(-1, -1);
       }
       // The outline draws the text four times at the diagonal offsets (-1,-1), (-1,1), (1,1) and
       // (1,-1). The last offset returns the rectangle to its start before the main pass.
       if (this._textStyle == TTextStyle.Outline)
       {
         SolidBrush solidBrush = new SolidBrush(this._textOutlineColor);
-        rectangle1.Offset(-1, -1);
-        this.bg.DrawString(this.Text, this.Font, (Brush) solidBrush, (RectangleF) rectangle1, stringFormat);
-        rectangle1.Offset(0, 2);
-        this.bg.DrawString(this.Text, this.Font, (Brush) solidBrush, (RectangleF) rectangle1, stringFormat);
-        rectangle1.Offset(2, 0);
-        this.bg.DrawString(this.Text, this.Font, (Brush) solidBrush, (RectangleF) rectangle1, stringFormat);
-        rectangle1.Offset(0, -2);
-        this.bg.DrawString(this.Text, this.Font, (Brush) solidBrush, (RectangleF) rectangle1, stringFormat);
-        rectangle1.Offset(-1, 1);
+        area.Offset(-1, -1);
+        this.bg.DrawString(this.Text, this.Font, (Brush) solidBrush, (RectangleF) area, stringFormat);
+        area.Offset(0, 2);
+        this.bg.DrawString(this.Text, this.Font, (Brush) solidBrush, (RectangleF) area, stringFormat);
+        area.Offset(2, 0);
+        this.bg.DrawString(this.Text, this.Font, (Brush) solidBrush, (RectangleF) area, stringFormat);
+        area.Offset(0, -2);
+        this.bg.DrawString(this.Text, this.Font, (Brush) solidBrush, (RectangleF) area, stringFormat);
+        area.Offset(-1, 1);
       }
-      this.bg.DrawString(this.Text, this.Font, (Brush) new SolidBrush(this.ForeColor), (RectangleF) rectangle1, stringFormat);
+      this.bg.DrawString(this.Text, this.Font, (Brush) new SolidBrush(this.ForeColor), (RectangleF) area, stringFormat);
     }
     // The clip is cleared so other drawing on this buffer is not limited, and the buffer is marked
     // current.

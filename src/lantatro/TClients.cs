@@ -218,7 +218,7 @@ public class TClients
                     bsClients.DataSource = clients.OrderBy(c => c.Birthdate).ThenBy(c => c.FullName).ToList();
                     break;
                 case "colMobile":
-                    bsClients.DataSource = clients.OrderBy(c => c.Mobile).ThenBy(sale => sale.FullName).ThenBy(c => c.Birthdate).ToList();
+                    bsClients.DataSource = clients.OrderBy(c => c.Mobile).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate).ToList();
                     break;
                 case "colLandline":
                     bsClients.DataSource = clients.OrderBy(c => c.Landline).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate).ToList();
@@ -260,7 +260,7 @@ public class TClients
                     bsClients.DataSource = clients.OrderByDescending(c => c.Birthdate).ThenBy(c => c.FullName).ToList();
                     break;
                 case "colMobile":
-                    bsClients.DataSource = clients.OrderByDescending(c => c.Mobile).ThenBy(sale => sale.FullName).ThenBy(c => c.Birthdate).ToList();
+                    bsClients.DataSource = clients.OrderByDescending(c => c.Mobile).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate).ToList();
                     break;
                 case "colLandline":
                     bsClients.DataSource = clients.OrderByDescending(c => c.Landline).ThenBy(c => c.FullName).ThenBy(c => c.Birthdate).ToList();

@@ -111,8 +111,8 @@ namespace lantatro
 			iniFile.Write(section, "maximized", MainFormPos.Maximized);
 
 			section = "programm";
-			iniFile.Write(section, "toolbar main caption", F_LANTATRO.f_lantatro.panSettings.pgdc.SettingsToolbarMainCaption);
-			iniFile.Write(section, "toolbar second caption", F_LANTATRO.f_lantatro.panSettings.pgdc.SettingsToolbarSecondCaption);
+			iniFile.Write(section, "toolbar main caption", F_LANTATRO.f_lantatro.panSettings.invoiceProperties.SettingsToolbarMainCaption);
+			iniFile.Write(section, "toolbar second caption", F_LANTATRO.f_lantatro.panSettings.invoiceProperties.SettingsToolbarSecondCaption);
 
 			section = "printer";
 			iniFile.Write(section, "printername", F_LANTATRO.f_lantatro.dlgPrint.Printername);
@@ -134,20 +134,20 @@ namespace lantatro
 				iniFile.Write("column sales", item.Name, ((ToolStripMenuItem)item).Checked);
 
 			section = "invoice header";
-			iniFile.Write(section, "title", F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceTitle);
-			iniFile.Write(section, "adress1", F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceAdress1);
-			iniFile.Write(section, "adress2", F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceAdress2);
-			iniFile.Write(section, "instruction", F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceInstruction);
+			iniFile.Write(section, "title", F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceTitle);
+			iniFile.Write(section, "adress1", F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceAdress1);
+			iniFile.Write(section, "adress2", F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceAdress2);
+			iniFile.Write(section, "instruction", F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceInstruction);
 
 			section = "invoice footer";
-			iniFile.Write(section, "title", F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceFooterTitle);
-			iniFile.Write(section, "inet1", F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceFooterInet1);
-			iniFile.Write(section, "inet2", F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceFooterInet2);
-			iniFile.Write(section, "accountowner", F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceFooterAccountOwner);
-			iniFile.Write(section, "iban", F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceFooterIBAN);
-			iniFile.Write(section, "bic", F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceFooterBIC);
-			iniFile.Write(section, "email", F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceFooterEmail);
-			iniFile.Write(section, "paypal", F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceFooterPayPal);
+			iniFile.Write(section, "title", F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceFooterTitle);
+			iniFile.Write(section, "inet1", F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceFooterInet1);
+			iniFile.Write(section, "inet2", F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceFooterInet2);
+			iniFile.Write(section, "accountowner", F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceFooterAccountOwner);
+			iniFile.Write(section, "iban", F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceFooterIBAN);
+			iniFile.Write(section, "bic", F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceFooterBIC);
+			iniFile.Write(section, "email", F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceFooterEmail);
+			iniFile.Write(section, "paypal", F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceFooterPayPal);
 
 			iniFile.Free();
 		}
@@ -157,7 +157,7 @@ namespace lantatro
 		/// </summary>
 		public void LoadIni()
 		{
-			InvoiceProperties invProperties = F_LANTATRO.f_lantatro.panSettings.pgdc;
+			InvoiceProperties invProperties = F_LANTATRO.f_lantatro.panSettings.invoiceProperties;
 			String section;
 
 			section = "settings";

@@ -79,9 +79,9 @@ namespace lantatro
         public override bool Equals(object? _obj)
         {
             if (_obj == null) return false;
-            TWare? objAsPart = _obj as TWare;
-            if (objAsPart == null) return false;
-            else return Equals(objAsPart);
+            TWare? ware = _obj as TWare;
+            if (ware == null) return false;
+            else return Equals(ware);
         }
 
         /// <summary>

@@ -73,7 +73,7 @@ namespace lantatro
             }
         }
 
-        #region get p,
+        #region Properties
         public int Count
         {
             get
@@ -84,7 +84,7 @@ namespace lantatro
                     return wareItems.Count;
             }
         }
-        #endregion get p,
+        #endregion Properties
 
         public TWares(TDaten _daten, F_LANTATRO _form)
         {

@@ -1416,7 +1416,7 @@ namespace lantatro
 			g.FillRectangle(blue, new RectangleF(r.Left, r.Top+57f, r.Width, 0.25f));
 			g.FillRectangle(blue, new RectangleF(r.Left, r.Top+83f, r.Width, 0.1f));
 			Font f=new Font("Century Gothic", 8f, FontStyle.Regular, GraphicsUnit.World);
-			string text=F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceTitle;
+			string text=F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceTitle;
 			g.DrawString(text, f, blue, r.Left+0.5f, r.Top+32f, sf);
 			f=new Font("Century Gothic", 3f, FontStyle.Regular, GraphicsUnit.World);
 			g.DrawString("Datum", f, blue, r.Left+1f, r.Top+60f, sf);
@@ -1424,16 +1424,16 @@ namespace lantatro
 			g.DrawString("Lieferadresse", f, blue, r.Left+1f+2f*colWidth, r.Top+60f, sf);
 			g.DrawString("Liebe/r "+client.FirstName, f, blue, r.Left+1f, r.Top+86f, sf);
 			f=new Font("Garamond", 3.2f, FontStyle.Regular, GraphicsUnit.World);
-			text=F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceAdress1;
+			text=F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceAdress1;
 			g.DrawString(text, f, black, r.Left+1.2f, r.Top+44f, sf);
-			text=F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceAdress2;
+			text=F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceAdress2;
 			g.DrawString(text, f, black, r.Left+1.2f, r.Top+48f, sf);
 			g.DrawString(sale.DateS, f, black, r.Left+1.2f, r.Top+66f, sf);
 			g.DrawString(client.FullName, f, black, r.Left+1f+colWidth, r.Top+66f, sf);
 			g.DrawString(client.Street, f, black, r.Left+1f+colWidth, r.Top+70.5f, sf);
 			g.DrawString(client.Place, f, black, r.Left+1f+colWidth, r.Top+75f, sf);
 			g.DrawString("Rechnungsadresse", f, black, r.Left+1f+2f*colWidth, r.Top+66f, sf);
-			text=F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceInstruction;
+			text=F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceInstruction;
 			g.DrawString(text, f, black, r.Left+1.2f, r.Top+91f, sf);
 			// The header takes the top 100 mm of the area, and everything below starts from the
 			// moved r.
@@ -1458,7 +1458,7 @@ namespace lantatro
 			footer.Height-=1f;
 			f=new Font("Century Gothic", 3f, FontStyle.Bold, GraphicsUnit.World);
 			sf.Alignment=StringAlignment.Center;
-			text=F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceFooterTitle;
+			text=F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceFooterTitle;
 			g.DrawString(text, f, blue, new RectangleF(footer.Left, footer.Top, footer.Width, 3f), sf);
 			f=new Font("Century Gothic", 2.5f, FontStyle.Regular, GraphicsUnit.World);
 			sf.Alignment=StringAlignment.Near;
@@ -1467,19 +1467,19 @@ namespace lantatro
 			g.DrawString("Bankverbindung:", f, blue, footer.Left+1f, footer.Top+12f, sf);
 			g.DrawString("Paypal:", f, blue, footer.Left+half, footer.Top+12f, sf);
 			f=new Font("Garamond", 2.7f, FontStyle.Regular, GraphicsUnit.World);
-			text=F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceFooterInet1;
+			text=F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceFooterInet1;
 			g.DrawString(text, f, black, footer.Left+23f, footer.Top+5.05f, sf);
-			text=F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceFooterInet2;
+			text=F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceFooterInet2;
 			g.DrawString(text, f, black, footer.Left+23f, footer.Top+8.05f, sf);
-			text=F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceFooterAccountOwner;
+			text=F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceFooterAccountOwner;
 			g.DrawString(text, f, black, footer.Left+23f, footer.Top+12.05f, sf);
-			text=F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceFooterIBAN;
+			text=F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceFooterIBAN;
 			g.DrawString(text, f, black, footer.Left+23f, footer.Top+15.05f, sf);
-			text=F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceFooterBIC;
+			text=F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceFooterBIC;
 			g.DrawString(text, f, black, footer.Left+23f, footer.Top+18.1f, sf);
-			text=F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceFooterEmail;
+			text=F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceFooterEmail;
 			g.DrawString(text, f, black, footer.Left+half+10f, footer.Top+5.05f, sf);
-			text=F_LANTATRO.f_lantatro.panSettings.pgdc.InvoiceFooterPayPal;
+			text=F_LANTATRO.f_lantatro.panSettings.invoiceProperties.InvoiceFooterPayPal;
 			g.DrawString(text, f, black, footer.Left+half+10f, footer.Top+12.05f, sf);
 			// Only the height is reduced. The footer keeps the bottom 23 mm plus a 2 mm gap from
 			// the table.

@@ -15,7 +15,7 @@ namespace lantatro {
         public UC_Sales()
         {
             InitializeComponent();
-            ddColumn.DropDown.Closing += ddColumn_DropDownClosed;
+            ddColumn.DropDown.Closing += ddColumn_DropDownClosing;
             ddColumn.DropDownItemClicked += ddColumn_DropDownItemClicked;
         }
 
@@ -51,7 +51,7 @@ namespace lantatro {
             colInvoice.Visible = tsmInvoiceNr.Checked;
         }
 
-        private void ddColumn_DropDownClosed(object sender, ToolStripDropDownClosingEventArgs e) {
+        private void ddColumn_DropDownClosing(object sender, ToolStripDropDownClosingEventArgs e) {
             if (open) {
                 // Only the closing that directly follows an item click is cancelled; clicking
                 // elsewhere closes the list normally.

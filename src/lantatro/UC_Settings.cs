@@ -4,13 +4,13 @@ using System.Windows.Forms;
 namespace lantatro {
     internal partial class UC_Settings : UserControl
     {
-        internal InvoiceProperties pgdc;
+        internal InvoiceProperties invoiceProperties;
 
         public UC_Settings()
         {
             InitializeComponent();
-            pgdc = new InvoiceProperties();
-            myprops.SelectedObject = pgdc;
+            invoiceProperties = new InvoiceProperties();
+            myprops.SelectedObject = invoiceProperties;
         }
 
 

@@ -22,7 +22,7 @@ public class InvoiceTests
             TSaleItem line = null;
             for (int i = 1; i <= 14; i++)
                 line = App.AddSale(form, client, App.AddWare(form, group, "Behandlung " + i, 200f), 3, 10f, new DateTime(2026, 5, 17));
-            form.panSettings.pgdc.InvoiceFooterTitle = "Vielen Dank für Ihren Besuch";
+            form.panSettings.invoiceProperties.InvoiceFooterTitle = "Vielen Dank für Ihren Besuch";
             App.Select(line.Sale.NodeSale);
 
             var printDocument = (System.Drawing.Printing.PrintDocument)typeof(UC_Client)
