@@ -65,7 +65,7 @@ public class PanelEx : System.Windows.Forms.Panel
     this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
     // The buffer is created at the initial size and replaced on each resize.
     this.bmp = new Bitmap(this.Width, this.Height);
-    this.bg = Graphics.FromImage((Image)this.bmp);
+    this.bg = Graphics.FromImage(this.bmp);
     // HighSpeed smoothing applies only to this first Graphics. Graphics objects created on resize
     // keep the default mode.
     this.bg.SmoothingMode = SmoothingMode.HighSpeed;
@@ -74,9 +74,9 @@ public class PanelEx : System.Windows.Forms.Panel
   ~PanelEx()
   {
     this.bg.Dispose();
-    this.bg = (Graphics) null;
+    this.bg = null;
     this.bmp.Dispose();
-    this.bmp = (Bitmap) null;
+    this.bmp = null;
   }
 
   protected override void Dispose(bool disposing)
@@ -629,7 +629,7 @@ public class PanelEx : System.Windows.Forms.Panel
     this.bg.Dispose();
     this.bmp.Dispose();
     this.bmp = new Bitmap(this.Width, this.Height);
-    this.bg = Graphics.FromImage((Image) this.bmp);
+    this.bg = Graphics.FromImage(this.bmp);
     this.bmpReady = false;
     this.Invalidate();
   }
@@ -640,7 +640,7 @@ public class PanelEx : System.Windows.Forms.Panel
     // redrawing on every paint.
     if (!this.bmpReady)
       this.DrawBackground();
-    e.Graphics.DrawImage((Image) this.bmp, new Point(0, 0));
+    e.Graphics.DrawImage(this.bmp, new Point(0, 0));
   }
 
   protected override void OnPaddingChanged(EventArgs e)
@@ -731,7 +731,7 @@ public class PanelEx : System.Windows.Forms.Panel
     this.bg.ResetClip();
     string str;
     Rectangle area = new Rectangle(0, 0, this.ClientSize.Width, this.ClientSize.Height);
-    this.bg.FillRectangle((Brush) new SolidBrush(this.BackColor), area);
+    this.bg.FillRectangle(new SolidBrush(this.BackColor), area);
 
     if (this.BoxShadow)
     {
@@ -763,7 +763,7 @@ public class PanelEx : System.Windows.Forms.Panel
           break;
       }
       LinearGradientBrush linearGradientBrush = new LinearGradientBrush(rect, this._boxShadowColorStart, this._boxShadowColorEnd, angle);
-      this.bg.FillRectangle((Brush) linearGradientBrush, rect);
+      this.bg.FillRectangle(linearGradientBrush, rect);
     }
 
     // After a box shadow is drawn, the gradient covers only the rest of the control. The try/catch
@@ -772,8 +772,8 @@ public class PanelEx : System.Windows.Forms.Panel
     {
       try
       {
-        LinearGradientBrush linearGradientBrush = new LinearGradientBrush(area, this._gradientColorStart, this._gradientColorEnd, (float) this._gradientAngle);
-        this.bg.FillRectangle((Brush) linearGradientBrush, area);
+        LinearGradientBrush linearGradientBrush = new LinearGradientBrush(area, this._gradientColorStart, this._gradientColorEnd, this._gradientAngle);
+        this.bg.FillRectangle(linearGradientBrush, area);
       }
       catch
       {
@@ -809,8 +809,8 @@ public class PanelEx : System.Windows.Forms.Panel
       {
         if (this._imageProportional)
         {
-          float imageRatio = (float) this._image.Width / (float) this._image.Height;
-          float areaRatio = (float) area.Width / (float) area.Height;
+          float imageRatio = (float) this._image.Width / this._image.Height;
+          float areaRatio = (float) area.Width / area.Height;
           if (imageRatio < areaRatio)
           {
             imageBounds.Width = this._image.Width * area.Height / this._image.Height;
@@ -833,14 +833,14 @@ public class PanelEx : System.Windows.Forms.Panel
       if (imageBounds.Width == -1 && imageBounds.Height == 0)
       {
         imageBounds.Width = area.Width;
-        double factor = (double) area.Width / (double) this._image.Width;
-        imageBounds.Height = (int) Math.Round((double) this._image.Height * factor);
+        double factor = (double) area.Width / this._image.Width;
+        imageBounds.Height = (int) Math.Round(this._image.Height * factor);
       }
       if (imageBounds.Width == 0 && imageBounds.Height == -1)
       {
         imageBounds.Height = area.Height;
-        double factor = (double) area.Height / (double) this._image.Height;
-        imageBounds.Width = (int) Math.Round((double) this._image.Width * factor);
+        double factor = (double) area.Height / this._image.Height;
+        imageBounds.Width = (int) Math.Round(this._image.Width * factor);
       }
       // With 0 by 0, the image is drawn at its own pixel size.
       if (imageBounds.Width == 0 && imageBounds.Height == 0)
@@ -852,13 +852,13 @@ public class PanelEx : System.Windows.Forms.Panel
       // ratio. For example, a height of 50 on a 200x100 image gives a width of 100.
       if (imageBounds.Width == 0 && imageBounds.Height > 0)
       {
-        double factor = (double) this._imageSize.Height / (double) this._image.Height;
-        imageBounds.Width = (int) Math.Round((double) this._image.Width * factor);
+        double factor = (double) this._imageSize.Height / this._image.Height;
+        imageBounds.Width = (int) Math.Round(this._image.Width * factor);
       }
       if (imageBounds.Width > 0 && imageBounds.Height == 0)
       {
-        double factor = (double) this._imageSize.Width / (double) this._image.Width;
-        imageBounds.Height = (int) Math.Round((double) this._image.Height * factor);
+        double factor = (double) this._imageSize.Width / this._image.Width;
+        imageBounds.Height = (int) Math.Round(this._image.Height * factor);
       }
       str = this._imageAlignment.ToString();
       // The image's X and Y come from the alignment enum's name, so Left, Center and Right select
@@ -912,7 +912,7 @@ public class PanelEx : System.Windows.Forms.Panel
       if (this._textShadow)
       {
         area.Offset(this._textShadowWidth, this._textShadowWidth);
-        this.bg.DrawString(this.Text, this.Font, (Brush) new SolidBrush(this._textShadowColor), (RectangleF) area, stringFormat);
+        this.bg.DrawString(this.Text, this.Font, new SolidBrush(this._textShadowColor), area, stringFormat);
         area.Offset(-this._textShadowWidth, -this._textShadowWidth);
       }
       // Outer draws white up-left and black down-right. Inner swaps the two colors. The pair of
@@ -921,10 +921,10 @@ public class PanelEx : System.Windows.Forms.Panel
       {
         SolidBrush solidBrush = new SolidBrush(this._textStyle == TTextStyle.Outer ? Color.White : Color.Black);
         area.Offset(-1, -1);
-        this.bg.DrawString(this.Text, this.Font, (Brush) solidBrush, (RectangleF) area, stringFormat);
+        this.bg.DrawString(this.Text, this.Font, solidBrush, area, stringFormat);
         solidBrush = new SolidBrush(this._textStyle == TTextStyle.Outer ? Color.Black : Color.White);
         area.Offset(2, 2);
-        this.bg.DrawString(this.Text, this.Font, (Brush) solidBrush, (RectangleF) area, stringFormat);
+        this.bg.DrawString(this.Text, this.Font, solidBrush, area, stringFormat);
         area.Offset(-1, -1);
       }
       // The outline draws the text four times at the diagonal offsets (-1,-1), (-1,1), (1,1) and
@@ -933,16 +933,16 @@ public class PanelEx : System.Windows.Forms.Panel
       {
         SolidBrush solidBrush = new SolidBrush(this._textOutlineColor);
         area.Offset(-1, -1);
-        this.bg.DrawString(this.Text, this.Font, (Brush) solidBrush, (RectangleF) area, stringFormat);
+        this.bg.DrawString(this.Text, this.Font, solidBrush, area, stringFormat);
         area.Offset(0, 2);
-        this.bg.DrawString(this.Text, this.Font, (Brush) solidBrush, (RectangleF) area, stringFormat);
+        this.bg.DrawString(this.Text, this.Font, solidBrush, area, stringFormat);
         area.Offset(2, 0);
-        this.bg.DrawString(this.Text, this.Font, (Brush) solidBrush, (RectangleF) area, stringFormat);
+        this.bg.DrawString(this.Text, this.Font, solidBrush, area, stringFormat);
         area.Offset(0, -2);
-        this.bg.DrawString(this.Text, this.Font, (Brush) solidBrush, (RectangleF) area, stringFormat);
+        this.bg.DrawString(this.Text, this.Font, solidBrush, area, stringFormat);
         area.Offset(-1, 1);
       }
-      this.bg.DrawString(this.Text, this.Font, (Brush) new SolidBrush(this.ForeColor), (RectangleF) area, stringFormat);
+      this.bg.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), area, stringFormat);
     }
     // The clip is cleared so other drawing on this buffer is not limited, and the buffer is marked
     // current.

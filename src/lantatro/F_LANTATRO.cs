@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Runtime;
-using Microsoft.CSharp;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;

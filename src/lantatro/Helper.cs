@@ -59,7 +59,7 @@ namespace lantatro
       }
       // Returns null when the topmost ancestor is not an F_LANTATRO, for example before the control is
       // added to a form.
-      return control is F_LANTATRO ? control as F_LANTATRO : null;
+      return control as F_LANTATRO;
     }
     public static void SetLabelColumnWidth(PropertyGrid grid, int width)
     {

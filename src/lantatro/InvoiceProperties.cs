@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using static System.Net.Mime.MediaTypeNames;
 using System.Windows.Forms;
 
 namespace lantatro

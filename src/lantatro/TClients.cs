@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml.Linq;
 namespace lantatro
 {
 public class TClient : IEquatable<TClient>, IComparable<TClient>

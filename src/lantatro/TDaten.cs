@@ -334,7 +334,7 @@ namespace lantatro
 				BinaryReader r = new BinaryReader(fs, System.Text.Encoding.Unicode);
 				DataVersion = r.ReadByte();
 				// The total record count is read past; see SaveData.
-				int i1 = r.ReadInt32();
+				r.ReadInt32();
 
 				// Versions 1 to 4 store strings as an Int32 character count followed by the
 				// characters, and store Street before Place.
@@ -466,8 +466,8 @@ namespace lantatro
 					TWare ware = new TWare();
 					ware.Id = r.ReadInt32();
 					ware.Category = Categories.FromId(r.ReadInt32());
-					ware.Name = r.ReadString(); ;
-					ware.Description = r.ReadString(); ;
+					ware.Name = r.ReadString();
+					ware.Description = r.ReadString();
 					ware.Price = r.ReadSingle();
 					ware.Active = r.ReadBoolean();
 					Wares.Add(ware);

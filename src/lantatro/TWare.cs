@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics.Tracing;
 using System.Windows.Forms;
 
 namespace lantatro

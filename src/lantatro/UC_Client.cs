@@ -1646,12 +1646,12 @@ namespace lantatro
 			RectangleF page, area, margins;
 			// Holds the printable margins in millimetres. Its Width and Height fields carry the
 			// Right and Bottom edges, not sizes.
-			RectangleF printable=new RectangleF(CC((double)e.PageSettings.PrintableArea.Left), CC((double)e.PageSettings.PrintableArea.Top), CC((double)e.PageSettings.PrintableArea.Right), CC((double)e.PageSettings.PrintableArea.Bottom));
+			RectangleF printable=new RectangleF(CC(e.PageSettings.PrintableArea.Left), CC(e.PageSettings.PrintableArea.Top), CC(e.PageSettings.PrintableArea.Right), CC(e.PageSettings.PrintableArea.Bottom));
 			page=new RectangleF(CC(e.PageBounds.Left), CC(e.PageBounds.Top), CC(e.PageBounds.Right), CC(e.PageBounds.Bottom));
 			// The dialog margins are packed into a RectangleF as left, top, right and bottom.
 			// Width therefore holds the right margin, which odd pages use as their left margin
 			// when printing on opposite sides.
-			margins=new RectangleF((float)F_LANTATRO.f_lantatro.dlgPrint.inpLeft.Value, (float)F_LANTATRO.f_lantatro.dlgPrint.inpTop.Value, (float)F_LANTATRO.f_lantatro.dlgPrint.inpRight.Value, (float)F_LANTATRO.f_lantatro.dlgPrint.inpBottom.Value);
+			margins=new RectangleF(F_LANTATRO.f_lantatro.dlgPrint.inpLeft.Value, F_LANTATRO.f_lantatro.dlgPrint.inpTop.Value, F_LANTATRO.f_lantatro.dlgPrint.inpRight.Value, F_LANTATRO.f_lantatro.dlgPrint.inpBottom.Value);
 			// In preview the page is drawn from its own corner, so no printable-area offset is
 			// subtracted. The grey page and white area show the margins on screen.
 			if (printAction==PrintAction.PrintToPreview)

@@ -18,7 +18,6 @@ namespace lantatro {
         public void SetPropertyGridColumnWidth(PropertyGrid grid, int width) {
             // Relies on the grid's internal child order; index 2 is taken to be the property view.
             Control c = grid.Controls[2]; //property prid
-            c.GetType();
             if (c != null)
             {
                 // MoveSplitterTo is non-public, so it is found by reflection and skipped silently

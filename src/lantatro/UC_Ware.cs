@@ -228,7 +228,7 @@ public class UC_Ware : UserControl
 	private void ToolBarButton_Click(object sender, EventArgs e)
 	{
 		ToolStripButton tsb = sender as ToolStripButton;
-		if ((sender as ToolStripButton).Name == "tsbAddGroup")
+		if (tsb.Name == "tsbAddGroup")
 		{
 			// A second click on the same add button cancels the add mode and restores the state of
 			// the current selection.
@@ -341,7 +341,7 @@ public class UC_Ware : UserControl
 				return;
 			}
 			TWare w = addNew ? new TWare() : ware;
-			TCategory oldCat = (w.Category == null) ? null : w.Category;
+			TCategory oldCat = w.Category;
 			TCategory newCat = cbGroups.SelectedItem as TCategory;
 			string oldName = w.Name;
 			w.Category = cbGroups.SelectedItem as TCategory;
@@ -396,9 +396,9 @@ public class UC_Ware : UserControl
 		// The tree takes 35 percent of the width and the two edit panels share the remaining 65
 		// percent at the same position. Example: at width 845 the tree is 290 wide and the panels
 		// start at x 305 and are 532 wide.
-		tvWare.SetBounds(10, tsWare.Height + 10, (int)((float)base.Width * 0.35f) - 5, base.Height - tsWare.Height - 50);
-		panGroup.SetBounds((int)((float)base.Width * 0.35f) + 10, tsWare.Height + 10, (int)((float)base.Width * 0.65f) - 17, base.Height - tsWare.Height - 50);
-		panWare.SetBounds((int)((float)base.Width * 0.35f) + 10, tsWare.Height + 10, (int)((float)base.Width * 0.65f) - 17, base.Height - tsWare.Height - 50);
+		tvWare.SetBounds(10, tsWare.Height + 10, (int)(base.Width * 0.35f) - 5, base.Height - tsWare.Height - 50);
+		panGroup.SetBounds((int)(base.Width * 0.35f) + 10, tsWare.Height + 10, (int)(base.Width * 0.65f) - 17, base.Height - tsWare.Height - 50);
+		panWare.SetBounds((int)(base.Width * 0.35f) + 10, tsWare.Height + 10, (int)(base.Width * 0.65f) - 17, base.Height - tsWare.Height - 50);
 	}
 
 	protected override void Dispose(bool disposing)
