@@ -35,17 +35,8 @@ public class NumericUpDownEx : NumericUpDown
 
 	protected override void OnTextBoxResize(object source, System.EventArgs e)
 	{
-		if (showButtons)
-		{
-			// The 4-pixel reduction leaves room for the control border; the text part spans the
-			// whole width when shown this way.
-			Controls[1].Width = Width - 4;
-		}
-		else
-		{
-			// With buttons hidden the text part spans the whole width too, so no gap is left where
-			// the buttons were.
-			Controls[1].Width = Width - 4;
-		}
+		// The 4-pixel reduction leaves room for the control border. The text part spans the whole
+		// width with the buttons shown or hidden, so no gap is left where hidden buttons were.
+		Controls[1].Width = Width - 4;
 	}
 }
